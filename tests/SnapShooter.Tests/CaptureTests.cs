@@ -16,35 +16,28 @@ namespace SnapShooter.Tests
     /// hook_KeyboardEvent, the queue is processed by the Save plugin from bin/plugins. Needs an X
     /// display (xvfb-run) and MONO_IOMAP=all for the code's backslash paths.
     /// </summary>
-    public class CaptureTests
+    public class CaptureTests : IDisposable
     {
+        private readonly Form form = new Form();
+        private readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         private static ListDictionary counters;
         // Times the queue watcher reported an empty queue, i.e. a set of images went through the plugins
         private static int processed;
 
-        /// <summary>Shows a window under the pointer, so the user32 stand-in answers with it as the foreground window.</summary>
-        private static Form showForm(string title)
+        /// <summary>
+        /// Shows a window under the pointer, so the user32 stand-in answers with it as the
+        /// foreground window, then sets the capture properties the way the program does.
+        /// </summary>
+        public CaptureTests()
         {
-            Form form = new Form();
-            form.Text = title;
+            form.Text = "Title of the window";
             form.Show();
             Rectangle client = form.RectangleToScreen(form.ClientRectangle);
             Cursor.Position = new Point(client.X + client.Width / 2, client.Y + client.Height / 2);
-            pump(500);
-            return form;
-        }
-
-        private static void pump(int milliseconds)
-        {
-            for (DateTime end = DateTime.Now.AddMilliseconds(milliseconds); DateTime.Now < end; Thread.Sleep(20))
+            for (DateTime end = DateTime.Now.AddMilliseconds(500); DateTime.Now < end; Thread.Sleep(20))
                 Application.DoEvents();
-        }
 
-        /// <summary>init and the capture properties the way the program sets them; counters come from the client's updateCounters.</summary>
-        private static string init(Form form)
-        {
             processed = 0;
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(dir);
             SystemManager.init(form, status => { }, (mode, text) => { if (text.StartsWith("(0 ")) processed++; }, c => counters, () => { }, new Version(1, 0));
             SystemManager.setCaptureProperty(CaptureProperty.Path, dir, null);
@@ -53,7 +46,12 @@ namespace SnapShooter.Tests
             SystemManager.setCaptureProperty(CaptureProperty.Hotkey, Hotkey.F9, null);
             SystemManager.setCaptureProperty(CaptureProperty.Screen, 0, Screen.AllScreens);
             SystemManager.setCaptureProperty(CaptureProperty.Taskbar, true, null);
-            return dir;
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            Directory.Delete(dir, true);
         }
 
         /// <summary>Loads the plugins with only Save enabled, starts the systems and presses the hotkey.</summary>
@@ -78,8 +76,6 @@ namespace SnapShooter.Tests
         [InlineData(CaptureMethod.Window)]
         public void HotkeyCapturesOneImageFileOfTheCapturedSize(CaptureMethod method)
         {
-            Form form = showForm("Capture test");
-            string dir = init(form);
             SystemManager.setCaptureProperty(CaptureProperty.Method, method, null);
             start();
             waitForProcessed(1);
@@ -90,15 +86,11 @@ namespace SnapShooter.Tests
             using (Image image = Image.FromFile(files[0]))
                 // With no window manager the window has no frame: its rectangle is its client area
                 Assert.Equal(method == CaptureMethod.Screen ? Screen.AllScreens[0].Bounds.Size : form.ClientSize, image.Size);
-            form.Dispose();
-            Directory.Delete(dir, true);
         }
 
         [Fact]
         public void AutomaticModeCapturesOnTheIntervalUntilTheHotkeyAgain()
         {
-            Form form = showForm("Capture test");
-            string dir = init(form);
             SystemManager.setCaptureProperty(CaptureProperty.Method, CaptureMethod.Window, null);
             SystemManager.setCaptureProperty(CaptureProperty.Interval, TimeSpan.FromMilliseconds(200), null);
             SystemManager.setCaptureProperty(CaptureProperty.Mode, CaptureMode.Automatic, null);
@@ -114,26 +106,18 @@ namespace SnapShooter.Tests
 
             Assert.True(captured >= 3);
             Assert.Equal(stopped, Directory.GetFiles(dir).Length);
-            form.Dispose();
-            Directory.Delete(dir, true);
         }
 
         [Fact]
         public void ParseNameFillsCountersDateWindowTitleAndFreeNumber()
         {
-            Form form = showForm("Title of the window");
-            string dir = init(form);
             counters = new ListDictionary();
             counters["#t"] = 7;
             SystemManager.resetCounters();
             string date = DateTime.Now.ToString("yyyy-MM-dd");
             File.WriteAllText(Path.Combine(dir, "7 " + date + " Title of the window 1.png"), "");
 
-            string name = SystemManager.parseName("{#t} {yyyy-MM-dd} {#n} *");
-
-            Assert.Equal("7 " + date + " Title of the window 2", name);
-            form.Dispose();
-            Directory.Delete(dir, true);
+            Assert.Equal("7 " + date + " Title of the window 2", SystemManager.parseName("{#t} {yyyy-MM-dd} {#n} *"));
         }
     }
 }
