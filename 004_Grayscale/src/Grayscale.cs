@@ -32,7 +32,7 @@ namespace Grayscale
             }
             try
             {
-                if (data.mode == PluginData.CaptureMode.Selected)
+                if (data.mode == PluginData.CaptureMode.Explicit)
                 {
                     Cursor.Current = Cursors.WaitCursor;
                 }

@@ -77,7 +77,7 @@ namespace Print
             }
 
             //mode control
-            if (data.mode == PluginData.CaptureMode.configure) //configure image, not print
+            if (data.mode == PluginData.CaptureMode.Explicit) //configure image, not print
             {
                 setup();
             }            

@@ -39,7 +39,7 @@ namespace Save
             Int32 i;
             string file;
 
-            if (data.mode == PluginData.CaptureMode.Object)
+            if (data.mode == PluginData.CaptureMode.Explicit)
             {
                 try
                 {
@@ -55,7 +55,7 @@ namespace Save
                     // FilterIndex is 1-based and follows the order of entries in Filter, so the
                     // two must be changed together. A format outside these five leaves the
                     // dialog's default choice.
-                    if (data.format == PluginData.Format.Jpeg)
+                    if (data.format == PluginData.Format.Jpg)
                         saveFileDialog.FilterIndex = 1;
                     else if (data.format == PluginData.Format.Bmp)
                         saveFileDialog.FilterIndex = 2;
@@ -63,7 +63,7 @@ namespace Save
                         saveFileDialog.FilterIndex = 3;
                     else if (data.format == PluginData.Format.Png)
                         saveFileDialog.FilterIndex = 4;
-                    else if (data.format == PluginData.Format.Tiff)
+                    else if (data.format == PluginData.Format.Tif)
                         saveFileDialog.FilterIndex = 5;
 
                     saveFileDialog.FileName = data.name;
@@ -86,8 +86,8 @@ namespace Save
 
                     for (i = 0; i < data.images.Length; i++)
                     {
-                        // The extension is the format name lowercased, so Jpeg gives ".jpeg" and
-                        // Tiff gives ".tiff", not the ".jpg" and ".tif" the dialog offers.
+                        // The extension is the format name lowercased, so Jpg gives ".jpg" and
+                        // Tif gives ".tif", the same extensions the dialog offers.
                         file = data.path + "\\" + data.images[i].Tag + "." + data.format.ToString().ToLower();
                         file = checkOverwrite(file);
                         // The format comes from the capture setting rather than from the final

@@ -75,13 +75,13 @@ namespace Watermark
             if (data.images == null || data.images.Length == 0)
                 throw new ArgumentException();
 
-            if (data.mode == PluginData.CaptureMode.Image)
+            if (data.mode == PluginData.CaptureMode.Explicit)
             {
                 // Single captures are previewed and edited in the dialog, and its image replaces
                 // the first capture.
                 WatermarkForm f = new WatermarkForm(settings, data.images[0]);
                 f.ShowDialog();
-                data.images[0] = f.Image;
+                data.images[0] = (Bitmap)f.Image;
             }
             else
             {
