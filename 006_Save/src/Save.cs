@@ -91,8 +91,10 @@ namespace Save
                         file = data.path + "\\" + data.images[i].Tag + "." + data.format.ToString().ToLower();
                         file = checkOverwrite(file);
                         // The format comes from the capture setting rather than from the final
-                        // file name.
-                        data.images[i].Save(file, SSPlugin.ImageCompression.getImageFormat(data.format.ToString()));
+                        // file name. The file is opened through File.Create, so the backslash path
+                        // also works under Mono's MONO_IOMAP, which GDI+'s own file saving skips.
+                        using (FileStream stream = File.Create(file))
+                            data.images[i].Save(stream, SSPlugin.ImageCompression.getImageFormat(data.format.ToString()));
                     }
                     return data.images;
                 }
