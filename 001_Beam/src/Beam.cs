@@ -86,7 +86,7 @@ namespace Beam {
             }
             try {
                 BeamForm.Quality = data.quality;
-                if (data.mode == PluginData.CaptureMode.SetupWizard) {
+                if (data.mode == PluginData.CaptureMode.Explicit) {
                     data.images[0].Tag = data.name + "." +
                     data.format.ToString().ToLower();
                     BeamForm form = new BeamForm(devices, timeout,

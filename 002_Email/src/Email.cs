@@ -136,7 +136,7 @@ namespace Email
                 EmailForm.Timeout = getTimeout();
 
                 // if single image capture, send to email form
-                if (data.mode == PluginData.CaptureMode.Single)
+                if (data.mode == PluginData.CaptureMode.Explicit)
                 {
                     // In single mode the tag becomes the full file name, e.g. name "shot" with
                     // format Png gives "shot.png".

@@ -135,7 +135,7 @@ namespace Upload {
 				UploadForm.Quality = data.quality;
 				UploadForm.Timeout = this.getTimeout();
 
-				if (data.mode == PluginData.CaptureMode.Image) {
+				if (data.mode == PluginData.CaptureMode.Explicit) {
 
 					// In single-image mode the Tag becomes the name plus a lower-case format, e.g.
 					// "shot" with Png gives "shot.png".

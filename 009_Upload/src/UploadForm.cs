@@ -62,7 +62,7 @@ namespace Upload
             textPass.Text = selected.credentials.Password;
             // Whether to save the password is inferred from whether one was stored.
             checkSavePass.Checked = textPass.Text.Length > 0;
-            if(selected.type == UploadPreset.ServerType.HTTP)
+            if(selected.type == UploadPreset.ServerType.Http)
             {
                 radioHTTP.Checked = true;
                 checkPassive.Enabled = false;
@@ -145,7 +145,7 @@ namespace Upload
                     MessageBoxIcon.Error);
                 return;
             }
-            UploadPreset.ServerType type = radioHTTP.Checked ? UploadPreset.ServerType.HTTP : UploadPreset.ServerType.FTP;
+            UploadPreset.ServerType type = radioHTTP.Checked ? UploadPreset.ServerType.Http : UploadPreset.ServerType.Ftp;
             Regex regex = null;
             try
             {
@@ -206,7 +206,7 @@ namespace Upload
                         textUser.Text = presets[i].credentials.UserName;
                         textPass.Text = presets[i].credentials.Password;
                         checkSavePass.Checked = textPass.Text.Length > 0;
-                        if(presets[i].type == UploadPreset.ServerType.HTTP)
+                        if(presets[i].type == UploadPreset.ServerType.Http)
                         {
                             radioHTTP.Checked = true;
                             checkPassive.Enabled = false;
@@ -282,7 +282,7 @@ namespace Upload
                     MessageBoxIcon.Error);
                 return;
             }
-            UploadPreset.ServerType type = radioHTTP.Checked ? UploadPreset.ServerType.HTTP : UploadPreset.ServerType.FTP;
+            UploadPreset.ServerType type = radioHTTP.Checked ? UploadPreset.ServerType.Http : UploadPreset.ServerType.Ftp;
             Regex regex = null;
             try
             {
@@ -311,7 +311,7 @@ namespace Upload
                     control.Enabled = false;
                 }
 
-                if (preset.type == UploadPreset.ServerType.HTTP)
+                if (preset.type == UploadPreset.ServerType.Http)
                     toolStripStatusLabel1.Text = doHttpUpload(preset, image);
                 else
                     toolStripStatusLabel1.Text = doFtpUpload(preset, image);
@@ -369,7 +369,7 @@ namespace Upload
                 }
                 string boundary = "----------" + DateTime.Now.Ticks.ToString("x");
                 // Timeout is in milliseconds. Zero or negative means the 10-second default.
-                request.Timeout = (Upload.UploadForm.Timeout > 0) ? Upload.UploadForm.Timeout : 10000;
+                request.Timeout = (UploadForm.Timeout > 0) ? UploadForm.Timeout : 10000;
                 request.Method = "POST";
                 request.Accept = "text/plain";
                 request.ContentType = "multipart/form-data; boundary=" + boundary;
@@ -425,7 +425,7 @@ namespace Upload
                 MemoryStream ms = new MemoryStream();
                 System.Drawing.Imaging.EncoderParameters pars;
                 if(imageformat == System.Drawing.Imaging.ImageFormat.Jpeg)
-                    pars = SSPlugin.ImageCompression.getJpegCompressionParameter(Upload.UploadForm.Quality);
+                    pars = SSPlugin.ImageCompression.getJpegCompressionParameter(UploadForm.Quality);
                 else
                     pars = null;
                 image.Save(ms, SSPlugin.ImageCompression.getImageCodec(imageformat), pars);
@@ -503,7 +503,7 @@ namespace Upload
                 FtpWebRequest request = (FtpWebRequest)WebRequest.Create(TempUri.Uri);
                 request.Method = WebRequestMethods.Ftp.UploadFile;
                 request.KeepAlive = false;
-                request.Timeout = (Upload.UploadForm.Timeout > 0) ? Upload.UploadForm.Timeout : 10000;
+                request.Timeout = (UploadForm.Timeout > 0) ? UploadForm.Timeout : 10000;
                 request.Credentials = preset.credentials;
                 request.EnableSsl = preset.ssl;
                 request.UsePassive = preset.passive;
@@ -532,7 +532,7 @@ namespace Upload
                 MemoryStream ms = new MemoryStream();
                 // Only JPEG takes the shared Quality setting. Other formats use codec defaults.
                 System.Drawing.Imaging.EncoderParameters pars = imageformat ==
-                    System.Drawing.Imaging.ImageFormat.Jpeg ? SSPlugin.ImageCompression.getJpegCompressionParameter(Upload.UploadForm.Quality) : null;
+                    System.Drawing.Imaging.ImageFormat.Jpeg ? SSPlugin.ImageCompression.getJpegCompressionParameter(UploadForm.Quality) : null;
                 image.Save(ms, SSPlugin.ImageCompression.getImageCodec(imageformat), pars);
                 ms.Position = 0;
                 if(pars != null)
