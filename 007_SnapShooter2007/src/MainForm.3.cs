@@ -20,6 +20,24 @@ namespace SnapShooter_2007
     {
 		private delegate void RefreshStatusStripFunc();
 
+        #region Updates
+        private void linkCheckUpdates_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void webClient_OpenReadCompleted(object sender, System.Net.OpenReadCompletedEventArgs e)
+        {
+        }
+
+        private void webClient_DownloadProgressChanged(object sender, System.Net.DownloadProgressChangedEventArgs e)
+        {
+        }
+
+        private void webClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+        }
+        #endregion
+
         #region Extensions
 		/// <summary>
 		/// Callback for downloading file from SnapShooter server
@@ -337,7 +355,7 @@ namespace SnapShooter_2007
         private void checkReportBugSendInfo_CheckedChanged(object sender, EventArgs e)
         {
             this.linkSaveSettings.Font = new System.Drawing.Font(this.linkSaveSettings.Font, FontStyle.Bold);
-            setStatus(Status.NavValid | Status.Save);
+            setStatus(Status.Off);
         }
 
 
@@ -599,7 +617,7 @@ namespace SnapShooter_2007
         private void checkUseOnlineHelp_CheckedChanged(object sender, EventArgs e)
         {
             this.linkSaveSettings.Font = new System.Drawing.Font(this.linkSaveSettings.Font, FontStyle.Bold);
-            setStatus(Status.NavValid | Status.Save);
+            setStatus(Status.Off);
         }
 
         private void itemRemove_Click(object sender, EventArgs e)

@@ -54,7 +54,7 @@ namespace SnapShooter_2007
 
 				{
 					Bitmap[] bitmaps = { ido.edited != null ? ido.edited : ido.image };
-					SSPlugin.PluginData pd = new SSPlugin.PluginData(Assembly.GetExecutingAssembly().GetName().Version, External.SystemManager.getServerVersion(), bitmaps, ido.quality, External.SystemManager.parseName(ido.name), null, External.SystemManager.getCaptureProperties().captureMethod, SSPlugin.PluginData.CaptureMode.batch, ido.format, ido.size, (int)counters["#t"], (int)counters["#p"], (int)counters["#d"], (int)counters["#w"], (int)counters["#m"]);
+					SSPlugin.PluginData pd = new SSPlugin.PluginData(Assembly.GetExecutingAssembly().GetName().Version, External.SystemManager.getServerVersion(), bitmaps, ido.quality, External.SystemManager.parseName(ido.name), null, (SSPlugin.PluginData.CaptureMethod)External.SystemManager.getCaptureProperties().captureMethod, SSPlugin.PluginData.CaptureMode.Explicit, (SSPlugin.PluginData.Format)ido.format, ido.size, (int)counters["#t"], (int)counters["#p"], (int)counters["#d"], (int)counters["#w"], (int)counters["#m"]);
 					Bitmap[] retBitmaps = pl.run(pd);
 					if (retBitmaps == null || retBitmaps[0] == null)
 					{
@@ -86,7 +86,7 @@ namespace SnapShooter_2007
 			if (((ServerObject)listApplicationServers.SelectedItem).Uri != Properties.Settings.Default.listApplicationServers_SelectedItem.ToString())
 			{
 				linkSaveSettings.Font = new Font(linkSaveSettings.Font, FontStyle.Bold);
-				setStatus(External.Status.notSaved);
+				setStatus(External.Status.Off);
 			}
 		}
 
@@ -152,7 +152,7 @@ namespace SnapShooter_2007
 			try
 			{
 				Bitmap[] bitmaps = { new Bitmap(picPreview.Image) };
-				SSPlugin.PluginData pd = new SSPlugin.PluginData(null, null, bitmaps, ido.quality, ido.name, null, SSPlugin.PluginData.CaptureMethod.activeAndChildren, SSPlugin.PluginData.CaptureMode.normal, ido.format, ido.size, 0, 0, 0, 0, 0);
+				SSPlugin.PluginData pd = new SSPlugin.PluginData(null, null, bitmaps, ido.quality, ido.name, null, SSPlugin.PluginData.CaptureMethod.Window, SSPlugin.PluginData.CaptureMode.Normal, (SSPlugin.PluginData.Format)ido.format, ido.size, 0, 0, 0, 0, 0);
 				Bitmap[] retBitmaps = pl.run(pd);
 				if (retBitmaps == null || retBitmaps[0] == null)
 				{
@@ -191,7 +191,7 @@ namespace SnapShooter_2007
 			if (listLanguages.SelectedItem.ToString() != Properties.Settings.Default.listLanguages_SelectedItem)
 			{
 				linkSaveSettings.Font = new Font(linkSaveSettings.Font, FontStyle.Bold);
-				setStatus(External.Status.notSaved);
+				setStatus(External.Status.Off);
 			}
 		}
 
@@ -200,14 +200,14 @@ namespace SnapShooter_2007
 			if (listHotkeys.SelectedItem.ToString() != Properties.Settings.Default.listHotkeys_SelectedItem)
 			{
 				linkSaveSettings.Font = new Font(linkSaveSettings.Font, FontStyle.Bold);
-				setStatus(External.Status.notSaved);
+				setStatus(External.Status.Off);
 			}
 		}
 
 		private void checkCaptureClientArea_CheckedChanged(object sender, EventArgs e)
 		{
 			linkSaveSettings.Font = new Font(linkSaveSettings.Font, FontStyle.Bold);
-			setStatus(External.Status.notSaved);
+			setStatus(External.Status.Off);
 		}
 
 		private void picAbout_MouseUp(object sender, MouseEventArgs e)
@@ -253,7 +253,7 @@ namespace SnapShooter_2007
 					ido.edited = ido.image;
 				}
 				Bitmap[] bitmaps = { ido.edited };
-				SSPlugin.PluginData pd = new SSPlugin.PluginData(null, null, bitmaps, ido.quality, ido.name, null, SSPlugin.PluginData.CaptureMethod.activeAndChildren, SSPlugin.PluginData.CaptureMode.batch, ido.format, ido.size, 0, 0, 0, 0, 0);
+				SSPlugin.PluginData pd = new SSPlugin.PluginData(null, null, bitmaps, ido.quality, ido.name, null, SSPlugin.PluginData.CaptureMethod.Window, SSPlugin.PluginData.CaptureMode.Explicit, (SSPlugin.PluginData.Format)ido.format, ido.size, 0, 0, 0, 0, 0);
 				Bitmap[] retBitmaps = pl.run(pd);
 				if (retBitmaps == null || retBitmaps[0] == null)
 				{
@@ -292,7 +292,7 @@ namespace SnapShooter_2007
 			try
 			{
 				External.ImageDataObject ido = (External.ImageDataObject)propParameters.SelectedObject;
-				System.Drawing.Imaging.EncoderParameters ep = (((External.ImageDataObject)propParameters.SelectedObject).format == External.Format.jpg) ? SSPlugin.ImageCompression.getJpegCompressionParameter(ido.quality) : null;
+				System.Drawing.Imaging.EncoderParameters ep = (((External.ImageDataObject)propParameters.SelectedObject).format == External.Format.Jpg) ? SSPlugin.ImageCompression.getJpegCompressionParameter(ido.quality) : null;
 				Size size = ((External.ImageDataObject)propParameters.SelectedObject).size;
 				Size setSize = new Size(size.Width > 0 ? size.Width : picPreview.Image.Size.Width, size.Height > 0 ? size.Height : picPreview.Image.Size.Height);
 				Bitmap bmpResized = new Bitmap(picPreview.Image, setSize);
@@ -324,7 +324,7 @@ namespace SnapShooter_2007
 		private void checkPredictSize_CheckedChanged(object sender, EventArgs e)
 		{
 			linkSaveSettings.Font = new Font(linkSaveSettings.Font, FontStyle.Bold);
-			setStatus(External.Status.notSaved);
+			setStatus(External.Status.Off);
 		}
 
 		private void setStatusText(int mode, String text)
@@ -744,7 +744,7 @@ namespace SnapShooter_2007
 							}
 						}
 						ei = new External.ExtensionListViewItem(lnName + " (" + size + ")", author, "", file, lnInstalled);
-						ei.setType(External.ExtensionType.language);
+						ei.setType(External.ExtensionType.Language);
 						ei.Clicked += new External.ExtensionListViewItem.ClickedHandler(ExtensionListViewItem_Clicked);
 
 						extensionListViewItemTable[lnName] = ei;
