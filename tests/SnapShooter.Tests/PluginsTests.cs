@@ -1,0 +1,88 @@
+using System;
+using System.Drawing;
+using System.IO;
+using External;
+using SSPlugin;
+using Xunit;
+
+namespace SnapShooter.Tests
+{
+    /// <summary>
+    /// Runs the built plugins as the capture queue does: loaded by PluginManager from the plugins
+    /// folder beside the program, mode Normal, no dialog.
+    /// </summary>
+    [Collection("PluginManager")]
+    public class PluginsTests
+    {
+        static SnapShooterPlugin load(string name)
+        {
+            PluginManager.loadPlugins(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "plugins"));
+            return PluginManager.getPlugins().Find(p => p.getName() == name);
+        }
+
+        static Bitmap filled(Color color)
+        {
+            Bitmap image = new Bitmap(300, 100);
+            using (Graphics graph = Graphics.FromImage(image))
+                graph.Clear(color);
+            return image;
+        }
+
+        static Bitmap[] queue(SnapShooterPlugin plugin, Bitmap image, PluginData.Format format, Size size, string path)
+        {
+            return plugin.run(new PluginData(null, null, new Bitmap[] { image }, 50, "shot", path, PluginData.CaptureMethod.Screen, PluginData.CaptureMode.Normal, format, size, 0, 0, 0, 0, 0));
+        }
+
+        [Fact]
+        public void SaveWritesEachImageUnderItsNameAndNumbersATakenName()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            SnapShooterPlugin save = load("Save");
+            for (int i = 0; i < 2; i++)
+            {
+                Bitmap image = filled(Color.Green);
+                image.Tag = "shot";
+                queue(save, image, PluginData.Format.Jpg, Size.Empty, dir);
+            }
+            string[] names = Array.ConvertAll(Directory.GetFiles(dir), Path.GetFileName);
+            Array.Sort(names, StringComparer.Ordinal);
+            Assert.Equal(new[] { "shot (1).jpg", "shot.jpg" }, names);
+            using (Image stored = Image.FromFile(Path.Combine(dir, "shot (1).jpg")))
+                Assert.Equal(new Size(300, 100), stored.Size);
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void GrayscaleGivesEachPixelItsLuminance()
+        {
+            Bitmap[] result = queue(load("Grayscale"), filled(Color.Red), PluginData.Format.Png, Size.Empty, null);
+            Color pixel = result[0].GetPixel(150, 50);
+            Assert.Equal(new[] { 76, 76, 76 }, new int[] { pixel.R, pixel.G, pixel.B });
+        }
+
+        [Fact]
+        public void WatermarkStampsTheTextAtTheSettingsCorner()
+        {
+            // Under the test runner no plugins.xml is found, so the defaults hold: white text over
+            // a black shadow in the bottom right corner.
+            Bitmap result = queue(load("Watermark"), filled(Color.Blue), PluginData.Format.Png, Size.Empty, null)[0];
+            Func<int, int, bool> stamped = (x0, y0) =>
+            {
+                for (int x = x0; x < x0 + 100; x++)
+                    for (int y = y0; y < y0 + 40; y++)
+                        if (result.GetPixel(x, y) != Color.FromArgb(255, 0, 0, 255)) return true;
+                return false;
+            };
+            Assert.True(stamped(200, 60));
+            Assert.False(stamped(0, 0));
+        }
+
+        [Fact]
+        public void QualityControlResizesAndAZeroSideKeepsTheImagesSide()
+        {
+            Bitmap[] result = queue(load("QualityControl"), filled(Color.Blue), PluginData.Format.Jpg, new Size(50, 0), null);
+            Assert.Equal(new Size(50, 100), result[0].Size);
+        }
+    }
+}
