@@ -11,12 +11,12 @@ namespace SnapShooter.Tests
     /// Runs the built plugins as the capture queue does: loaded by PluginManager from the plugins
     /// folder beside the program, mode Normal, no dialog.
     /// </summary>
-    [Collection("PluginManager")]
     public class PluginsTests
     {
         static SnapShooterPlugin load(string name)
         {
-            PluginManager.loadPlugins(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "plugins"));
+            TestHost.Init();
+            PluginManager.loadPlugins(Path.Combine(TestHost.AppDir, "plugins"));
             return PluginManager.getPlugins().Find(p => p.getName() == name);
         }
 
@@ -62,20 +62,25 @@ namespace SnapShooter.Tests
         }
 
         [Fact]
-        public void WatermarkStampsTheTextAtTheSettingsCorner()
+        public void WatermarkStampsTheSavedTextAtTheChosenCorner()
         {
-            // Under the test runner no plugins.xml is found, so the defaults hold: white text over
-            // a black shadow in the bottom right corner.
-            Bitmap result = queue(load("Watermark"), filled(Color.Blue), PluginData.Format.Png, Size.Empty, null)[0];
-            Func<int, int, bool> stamped = (x0, y0) =>
+            SnapShooterPlugin watermark = load("Watermark");
+            watermark.exit(); // stores every setting, so init below reads them all back
+            watermark.writeSetting("textOpacity", "255");
+            watermark.writeSetting("shadow", "False");
+            watermark.writeSetting("color", Color.Red.ToArgb().ToString());
+            watermark.writeSetting("textPosition", "TopLeft");
+            watermark.init();
+            Bitmap result = queue(watermark, filled(Color.White), PluginData.Format.Png, Size.Empty, null)[0];
+            Func<int, int, bool> red = (x0, y0) =>
             {
                 for (int x = x0; x < x0 + 100; x++)
                     for (int y = y0; y < y0 + 40; y++)
-                        if (result.GetPixel(x, y) != Color.FromArgb(255, 0, 0, 255)) return true;
+                        if (result.GetPixel(x, y).G < 100) return true;
                 return false;
             };
-            Assert.True(stamped(200, 60));
-            Assert.False(stamped(0, 0));
+            Assert.True(red(0, 0));
+            Assert.False(red(200, 60));
         }
 
         [Fact]
