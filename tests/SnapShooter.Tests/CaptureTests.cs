@@ -30,6 +30,7 @@ namespace SnapShooter.Tests
         /// </summary>
         public CaptureTests()
         {
+            TestHost.Init();
             form.Text = "Title of the window";
             form.Show();
             Rectangle client = form.RectangleToScreen(form.ClientRectangle);
@@ -57,7 +58,7 @@ namespace SnapShooter.Tests
         /// <summary>Loads the plugins with only Save enabled, starts the systems and presses the hotkey.</summary>
         private static void start()
         {
-            PluginManager.loadPlugins(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "plugins"));
+            PluginManager.loadPlugins(Path.Combine(TestHost.AppDir, "plugins"));
             foreach (SnapShooterPlugin plugin in PluginManager.getPlugins())
                 plugin.setEnabled(plugin.GetType().Name == "Save");
             Assert.True(SystemManager.initSystems());
