@@ -147,7 +147,7 @@ namespace SnapShooter_2007.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("F12")]
+        [global::System.Configuration.DefaultSettingValueAttribute("PrintScreen")]
         public string listHotkeys_SelectedItem {
             get {
                 return ((string)(this["listHotkeys_SelectedItem"]));
