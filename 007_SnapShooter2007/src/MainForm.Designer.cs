@@ -364,6 +364,7 @@ namespace SnapShooter_2007
 			// 
 			// statusStrip1
 			// 
+			this.statusStrip1.AutoSize = false;
 			this.statusStrip1.Dock = System.Windows.Forms.DockStyle.None;
 			this.statusStrip1.Location = new System.Drawing.Point(76, 306);
 			this.statusStrip1.Name = "statusStrip1";

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Configuration;
 using System.IO;
 using External;
 using SnapShooter_2007;
@@ -11,13 +9,6 @@ namespace SnapShooter.Tests
 {
     public class MainFormTests
     {
-        /// <summary>sets every setting to its default value (Mono's Reset saves them blank)</summary>
-        private static void setDefaults()
-        {
-            foreach (SettingsProperty property in Settings.Default.Properties)
-                Settings.Default[property.Name] = TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString((string)property.DefaultValue);
-        }
-
         [Fact]
         public void MainFormLoadsItsPluginsAndAppliesTheSavedSettings()
         {
@@ -33,7 +24,7 @@ namespace SnapShooter.Tests
                 File.Copy(Path.Combine(TestHost.AppDir, "plugins", name + ".dll"), AppStrings.AppPluginDir + "\\" + name + "\\" + name + ".dll");
             }
             // MainForm_Load reloads the saved settings (Upgrade), so they are saved first.
-            setDefaults();
+            Settings.Default.Reset();
             Settings.Default.radioPNG_Checked = false;
             Settings.Default.radioJPG_Checked = true;
             Settings.Default.trackQuality_Value = 55;
@@ -61,8 +52,7 @@ namespace SnapShooter.Tests
             finally
             {
                 SystemManager.deInitSystems();
-                setDefaults();
-                Settings.Default.Save();
+                Settings.Default.Reset();
             }
         }
     }
