@@ -9,6 +9,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.Net.Mail;
 using System.IO;
+using System.Xml;
+using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using ICSharpCode.SharpZipLib.Zip;
 using SSPlugin;
@@ -21,20 +23,194 @@ namespace SnapShooter_2007
 		private delegate void RefreshStatusStripFunc();
 
         #region Updates
+        /// <summary>
+        /// Click event on link to check for updates (also run on start); a second click cancels
+        /// </summary>
         private void linkCheckUpdates_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (this.linkCheckUpdates.Text == getString("Cancel"))
+            {
+                this.abortUpdate = true;
+                this.webClientUpdate.CancelAsync();
+                return;
+            }
+
+            this.abortUpdate = false;
+            this.linkCheckUpdates.Text = getString("Cancel");
+            this.labelUpdateStatus.Text = getString("Connecting to server");
+            this.panelUpdateProgress.Visible = true;
+            SystemManager.writeLog("(Update) Trying to connect to server: " + ((ServerObject)this.listApplicationServers.SelectedItem).Uri);
+            this.webClientUpdate.OpenReadAsync(new Uri(((ServerObject)this.listApplicationServers.SelectedItem).Uri + "/" + AppStrings.AppServerUpdateURL + "/updates.xml"));
         }
 
+        /// <summary>
+        /// Reads the server's update list, &lt;snapshooter&gt;&lt;file name="..."&gt;&lt;version/&gt;&lt;size/&gt;&lt;/file&gt;&lt;/snapshooter&gt;
+        /// with names relative to the program folder, and returns the files whose listed version is above
+        /// the version of the file installed in appDir (a missing file, or one without version info, counts as 0.0)
+        /// </summary>
+        internal static List<UpdateFile> readUpdateList(Stream list, string appDir, string serverUri)
+        {
+            List<UpdateFile> files = new List<UpdateFile>();
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            doc.Load(list);
+            foreach (XmlElement node in doc.SelectNodes("snapshooter/file"))
+            {
+                UpdateFile file = new UpdateFile();
+                file.name = node.GetAttribute("name");
+                file.version = new Version(node["version"].InnerText);
+                file.size = long.Parse(node["size"].InnerText);
+                string installed = File.Exists(Path.Combine(appDir, file.name)) ? FileVersionInfo.GetVersionInfo(Path.Combine(appDir, file.name)).FileVersion : null;
+                if (new Version(installed ?? "0.0") >= file.version)
+                {
+                    continue;
+                }
+                file.localPath = Path.Combine(AppStrings.AppUpdateDir, file.name);
+                file.remotePath = serverUri + "/" + AppStrings.AppServerUpdateURL + "/" + file.name;
+                files.Add(file);
+            }
+            return files;
+        }
+
+        /// <summary>
+        /// Callback for the update list: offers the newer files and downloads the first one
+        /// </summary>
         private void webClient_OpenReadCompleted(object sender, System.Net.OpenReadCompletedEventArgs e)
         {
+            if (this.abortUpdate || e.Error != null)
+            {
+                if (e.Error != null)
+                {
+                    AlertBox.show(this, getString("There was an error connecting to the server. A firewall could be blocking the program or the selected server is simply down for the moment."), MessageBoxIcon.Error);
+                    SystemManager.writeLog("(Update) Failed to connect to server");
+                    SystemManager.catchError(e.Error, true);
+                }
+                endUpdate("");
+                return;
+            }
+
+            try
+            {
+                this.updateFiles = readUpdateList(e.Result, AppStrings.AppDir, ((ServerObject)this.listApplicationServers.SelectedItem).Uri);
+            }
+            catch (Exception err)
+            {
+                SystemManager.writeLog("(Update) Update list is missing or corrupt (" + err.Message + ")");
+                endUpdate(getString("Version info not available."));
+                return;
+            }
+            finally
+            {
+                e.Result.Close();
+            }
+
+            if (this.updateFiles.Count == 0)
+            {
+                SystemManager.writeLog("(Update) Application is up to date");
+                endUpdate(getString("Application is up to date."));
+                return;
+            }
+
+            string newFiles = "";
+            foreach (UpdateFile file in this.updateFiles)
+            {
+                newFiles += "\n" + file.name + " " + file.version + " (" + ByteSizeFormatter.format(file.size, true) + ")";
+            }
+            SystemManager.writeLog("(Update) New updates found:" + newFiles.Replace("\n", " "));
+            if (AlertBox.show(this, getString("New updates found. Download and install them now?") + "\n" + newFiles, MessageBoxIcon.Question, MessageBoxButtons.YesNo) != DialogResult.Yes)
+            {
+                endUpdate("");
+                return;
+            }
+            downloadUpdate(0);
+        }
+
+        /// <summary>
+        /// Downloads the update file at index into AppUpdateDir
+        /// </summary>
+        private void downloadUpdate(int index)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(this.updateFiles[index].localPath));
+            this.labelUpdateStatus.Text = getString("Downloading update") + ": " + this.updateFiles[index].name;
+            this.webClientUpdate.DownloadFileAsync(new Uri(this.updateFiles[index].remotePath), this.updateFiles[index].localPath, index);
+        }
+
+        /// <summary>
+        /// Ends an update session: removes the downloaded files and shows status
+        /// </summary>
+        private void endUpdate(string status)
+        {
+            try
+            {
+                Directory.Delete(AppStrings.AppUpdateDir, true);
+            }
+            catch (Exception) { }
+
+            this.linkCheckUpdates.Text = getString("Check for updates now");
+            this.labelUpdateStatus.Text = status;
+            this.progressUpdates.Value = 0;
+            this.labelUpdatePercentage.Text = "0%";
         }
 
         private void webClient_DownloadProgressChanged(object sender, System.Net.DownloadProgressChangedEventArgs e)
         {
+            this.progressUpdates.Value = e.ProgressPercentage;
+            this.labelUpdatePercentage.Text = e.ProgressPercentage.ToString() + "%";
         }
 
+        /// <summary>
+        /// Callback for a downloaded update file: downloads the next one, or installs them all into the
+        /// program folder (a replaced file is kept as name.old) and restarts with the result argument
+        /// </summary>
         private void webClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (this.abortUpdate || e.Error != null)
+            {
+                if (e.Error != null)
+                {
+                    AlertBox.show(this, getString("There was an error downloading the new update. Please try again at a later time."), MessageBoxIcon.Error);
+                    SystemManager.writeLog("(Update) Error downloading file");
+                    SystemManager.catchError(e.Error, true);
+                }
+                else
+                {
+                    SystemManager.writeLog("(Update) User aborted");
+                }
+                endUpdate("");
+                return;
+            }
+
+            if ((int)e.UserState + 1 < this.updateFiles.Count)
+            {
+                downloadUpdate((int)e.UserState + 1);
+                return;
+            }
+
+            AlertBox.show(this, getString("Application will now install the new update and then restart."), MessageBoxIcon.Information);
+            bool result = true;
+            try
+            {
+                foreach (UpdateFile file in this.updateFiles)
+                {
+                    string target = Path.Combine(AppStrings.AppDir, file.name);
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    if (File.Exists(target))
+                    {
+                        File.Delete(target + ".old");
+                        File.Move(target, target + ".old");
+                    }
+                    File.Move(file.localPath, target);
+                    SystemManager.writeLog("(Update) Installed " + file.name + " " + file.version);
+                }
+            }
+            catch (Exception err)
+            {
+                result = false;
+                SystemManager.writeLog("(Update) Error installing update");
+                SystemManager.catchError(err, true);
+            }
+            Process.Start(Application.ExecutablePath, result.ToString().ToLower());
+            Application.Exit();
         }
         #endregion
 
@@ -478,7 +654,7 @@ namespace SnapShooter_2007
                 {
                     if (File.Exists(AppStrings.AppLogDir + "\\" + AppStrings.AppLogFile))
                     {
-                        File.Copy(AppStrings.AppLogDir + "\\" + AppStrings.AppLogFile, AppStrings.AppLogDir + "\\" + AppStrings.AppLogFile + ".temp");
+                        File.Copy(AppStrings.AppLogDir + "\\" + AppStrings.AppLogFile, AppStrings.AppLogDir + "\\" + AppStrings.AppLogFile + ".temp", true);
                         System.Net.Mail.Attachment attachment   = new System.Net.Mail.Attachment(AppStrings.AppLogDir + "\\" + AppStrings.AppLogFile + ".temp", "text/plain");
                         attachment.ContentDisposition.CreationDate = System.DateTime.Now;
                         attachment.ContentDisposition.ModificationDate = System.DateTime.Now;
