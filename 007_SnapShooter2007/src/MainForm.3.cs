@@ -79,7 +79,7 @@ namespace SnapShooter_2007
         {
             if (this.abortUpdate || e.Error != null)
             {
-                if (e.Error != null)
+                if (!this.abortUpdate)
                 {
                     AlertBox.show(this, getString("There was an error connecting to the server. A firewall could be blocking the program or the selected server is simply down for the moment."), MessageBoxIcon.Error);
                     SystemManager.writeLog("(Update) Failed to connect to server");
@@ -166,7 +166,7 @@ namespace SnapShooter_2007
         {
             if (this.abortUpdate || e.Error != null)
             {
-                if (e.Error != null)
+                if (!this.abortUpdate)
                 {
                     AlertBox.show(this, getString("There was an error downloading the new update. Please try again at a later time."), MessageBoxIcon.Error);
                     SystemManager.writeLog("(Update) Error downloading file");
