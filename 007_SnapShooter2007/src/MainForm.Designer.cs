@@ -255,6 +255,7 @@ namespace SnapShooter_2007
 			this.picMinimize.Location = new System.Drawing.Point(578, 3);
 			this.picMinimize.Name = "picMinimize";
 			this.picMinimize.Size = new System.Drawing.Size(16, 16);
+			this.picMinimize.Click += new System.EventHandler(this.picMinimize_Click);
 			// 
 			// picClose
 			// 
@@ -262,6 +263,7 @@ namespace SnapShooter_2007
 			this.picClose.Location = new System.Drawing.Point(598, 3);
 			this.picClose.Name = "picClose";
 			this.picClose.Size = new System.Drawing.Size(16, 16);
+			this.picClose.Click += new System.EventHandler(this.picClose_Click);
 			// 
 			// picHeader
 			// 
@@ -288,6 +290,7 @@ namespace SnapShooter_2007
 			this.picStartHouse.Location = new System.Drawing.Point(8, 70);
 			this.picStartHouse.Name = "picStartHouse";
 			this.picStartHouse.Size = new System.Drawing.Size(130, 22);
+			this.picStartHouse.Click += new System.EventHandler(this.page_Click);
 			// 
 			// picImageSettings
 			// 
@@ -295,6 +298,7 @@ namespace SnapShooter_2007
 			this.picImageSettings.Location = new System.Drawing.Point(8, 96);
 			this.picImageSettings.Name = "picImageSettings";
 			this.picImageSettings.Size = new System.Drawing.Size(130, 22);
+			this.picImageSettings.Click += new System.EventHandler(this.page_Click);
 			// 
 			// picCaptureSettings
 			// 
@@ -302,6 +306,7 @@ namespace SnapShooter_2007
 			this.picCaptureSettings.Location = new System.Drawing.Point(8, 122);
 			this.picCaptureSettings.Name = "picCaptureSettings";
 			this.picCaptureSettings.Size = new System.Drawing.Size(130, 22);
+			this.picCaptureSettings.Click += new System.EventHandler(this.page_Click);
 			// 
 			// picProgramSettings
 			// 
@@ -309,6 +314,7 @@ namespace SnapShooter_2007
 			this.picProgramSettings.Location = new System.Drawing.Point(8, 148);
 			this.picProgramSettings.Name = "picProgramSettings";
 			this.picProgramSettings.Size = new System.Drawing.Size(130, 22);
+			this.picProgramSettings.Click += new System.EventHandler(this.page_Click);
 			// 
 			// picAutoUpdate
 			// 
@@ -316,6 +322,7 @@ namespace SnapShooter_2007
 			this.picAutoUpdate.Location = new System.Drawing.Point(8, 174);
 			this.picAutoUpdate.Name = "picAutoUpdate";
 			this.picAutoUpdate.Size = new System.Drawing.Size(130, 22);
+			this.picAutoUpdate.Click += new System.EventHandler(this.page_Click);
 			// 
 			// linkPlugins
 			// 
@@ -324,6 +331,7 @@ namespace SnapShooter_2007
 			this.linkPlugins.Name = "linkPlugins";
 			this.linkPlugins.TabIndex = 0;
 			this.linkPlugins.Text = "Plugins";
+			this.linkPlugins.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.page_Click);
 			// 
 			// linkExplicit
 			// 
@@ -332,6 +340,7 @@ namespace SnapShooter_2007
 			this.linkExplicit.Name = "linkExplicit";
 			this.linkExplicit.TabIndex = 1;
 			this.linkExplicit.Text = "Explicit capture";
+			this.linkExplicit.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.page_Click);
 			// 
 			// picHelp
 			// 
@@ -361,6 +370,7 @@ namespace SnapShooter_2007
 			this.picStatus.Location = new System.Drawing.Point(52, 306);
 			this.picStatus.Name = "picStatus";
 			this.picStatus.Size = new System.Drawing.Size(16, 16);
+			this.picStatus.Click += new System.EventHandler(this.picStatus_Click);
 			// 
 			// statusStrip1
 			// 
@@ -384,6 +394,7 @@ namespace SnapShooter_2007
 			this.linkSaveSettings.Name = "linkSaveSettings";
 			this.linkSaveSettings.TabIndex = 2;
 			this.linkSaveSettings.Text = "Save settings";
+			this.linkSaveSettings.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkSaveSettings_LinkClicked);
 			// 
 			// panelStartPage
 			// 
@@ -877,6 +888,7 @@ namespace SnapShooter_2007
 			this.radioBMP.Name = "radioBMP";
 			this.radioBMP.TabIndex = 0;
 			this.radioBMP.Text = "BMP";
+			this.radioBMP.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// radioGIF
 			// 
@@ -885,6 +897,7 @@ namespace SnapShooter_2007
 			this.radioGIF.Name = "radioGIF";
 			this.radioGIF.TabIndex = 1;
 			this.radioGIF.Text = "GIF";
+			this.radioGIF.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// radioPNG
 			// 
@@ -893,6 +906,7 @@ namespace SnapShooter_2007
 			this.radioPNG.Name = "radioPNG";
 			this.radioPNG.TabIndex = 2;
 			this.radioPNG.Text = "PNG";
+			this.radioPNG.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// radioTIFF
 			// 
@@ -901,6 +915,7 @@ namespace SnapShooter_2007
 			this.radioTIFF.Name = "radioTIFF";
 			this.radioTIFF.TabIndex = 3;
 			this.radioTIFF.Text = "TIFF";
+			this.radioTIFF.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// radioJPG
 			// 
@@ -909,6 +924,7 @@ namespace SnapShooter_2007
 			this.radioJPG.Name = "radioJPG";
 			this.radioJPG.TabIndex = 4;
 			this.radioJPG.Text = "JPG";
+			this.radioJPG.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// labelQuality
 			// 
@@ -927,6 +943,7 @@ namespace SnapShooter_2007
 			this.trackQuality.TabIndex = 5;
 			this.trackQuality.TickFrequency = 10;
 			this.trackQuality.Value = 80;
+			this.trackQuality.ValueChanged += new System.EventHandler(this.trackQuality_ValueChanged);
 			// 
 			// labelQualityValue
 			// 
@@ -950,6 +967,7 @@ namespace SnapShooter_2007
 			this.textWidth.Name = "textWidth";
 			this.textWidth.Size = new System.Drawing.Size(60, 20);
 			this.textWidth.TabIndex = 0;
+			this.textWidth.TextChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// labelX
 			// 
@@ -964,6 +982,7 @@ namespace SnapShooter_2007
 			this.textHeight.Name = "textHeight";
 			this.textHeight.Size = new System.Drawing.Size(60, 20);
 			this.textHeight.TabIndex = 1;
+			this.textHeight.TextChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// groupName
 			// 
@@ -980,6 +999,7 @@ namespace SnapShooter_2007
 			this.textName.Name = "textName";
 			this.textName.Size = new System.Drawing.Size(210, 20);
 			this.textName.TabIndex = 0;
+			this.textName.TextChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// linkUserVariables
 			// 
@@ -1007,6 +1027,7 @@ namespace SnapShooter_2007
 			this.textFolder.Name = "textFolder";
 			this.textFolder.Size = new System.Drawing.Size(180, 20);
 			this.textFolder.TabIndex = 0;
+			this.textFolder.TextChanged += new System.EventHandler(this.textFolder_TextChanged);
 			// 
 			// picBrowse
 			// 
@@ -1014,6 +1035,7 @@ namespace SnapShooter_2007
 			this.picBrowse.Location = new System.Drawing.Point(196, 20);
 			this.picBrowse.Name = "picBrowse";
 			this.picBrowse.Size = new System.Drawing.Size(20, 20);
+			this.picBrowse.Click += new System.EventHandler(this.picBrowse_Click);
 			// 
 			// labelFreeSpace
 			// 
@@ -1070,6 +1092,7 @@ namespace SnapShooter_2007
 			this.checkShift.Name = "checkShift";
 			this.checkShift.TabIndex = 1;
 			this.checkShift.Text = "Shift";
+			this.checkShift.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// checkCtrl
 			// 
@@ -1078,6 +1101,7 @@ namespace SnapShooter_2007
 			this.checkCtrl.Name = "checkCtrl";
 			this.checkCtrl.TabIndex = 2;
 			this.checkCtrl.Text = "Ctrl";
+			this.checkCtrl.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// groupMode
 			// 
@@ -1099,6 +1123,7 @@ namespace SnapShooter_2007
 			this.radioCaptureNormal.Name = "radioCaptureNormal";
 			this.radioCaptureNormal.TabIndex = 0;
 			this.radioCaptureNormal.Text = "Normal";
+			this.radioCaptureNormal.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// radioCaptureExplicit
 			// 
@@ -1107,6 +1132,7 @@ namespace SnapShooter_2007
 			this.radioCaptureExplicit.Name = "radioCaptureExplicit";
 			this.radioCaptureExplicit.TabIndex = 1;
 			this.radioCaptureExplicit.Text = "Explicit";
+			this.radioCaptureExplicit.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// radioCaptureAutomatic
 			// 
@@ -1115,6 +1141,7 @@ namespace SnapShooter_2007
 			this.radioCaptureAutomatic.Name = "radioCaptureAutomatic";
 			this.radioCaptureAutomatic.TabIndex = 2;
 			this.radioCaptureAutomatic.Text = "Automatic";
+			this.radioCaptureAutomatic.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// lblEvery
 			// 
@@ -1132,6 +1159,7 @@ namespace SnapShooter_2007
 			this.numInterval.Size = new System.Drawing.Size(50, 20);
 			this.numInterval.TabIndex = 3;
 			this.numInterval.Value = new decimal(new int[] {10, 0, 0, 0});
+			this.numInterval.ValueChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// listInterval
 			// 
@@ -1140,6 +1168,7 @@ namespace SnapShooter_2007
 			this.listInterval.Name = "listInterval";
 			this.listInterval.Size = new System.Drawing.Size(84, 21);
 			this.listInterval.TabIndex = 4;
+			this.listInterval.SelectionChangeCommitted += new System.EventHandler(this.setting_Changed);
 			// 
 			// groupMethod
 			// 
@@ -1163,6 +1192,7 @@ namespace SnapShooter_2007
 			this.radioCaptureScreen.Name = "radioCaptureScreen";
 			this.radioCaptureScreen.TabIndex = 0;
 			this.radioCaptureScreen.Text = "Screen";
+			this.radioCaptureScreen.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// listScreens
 			// 
@@ -1171,6 +1201,7 @@ namespace SnapShooter_2007
 			this.listScreens.Name = "listScreens";
 			this.listScreens.Size = new System.Drawing.Size(120, 21);
 			this.listScreens.TabIndex = 1;
+			this.listScreens.SelectionChangeCommitted += new System.EventHandler(this.setting_Changed);
 			// 
 			// checkCombine
 			// 
@@ -1179,6 +1210,7 @@ namespace SnapShooter_2007
 			this.checkCombine.Name = "checkCombine";
 			this.checkCombine.TabIndex = 2;
 			this.checkCombine.Text = "Combine the screens in one image";
+			this.checkCombine.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// checkCaptureTaskbar
 			// 
@@ -1187,6 +1219,7 @@ namespace SnapShooter_2007
 			this.checkCaptureTaskbar.Name = "checkCaptureTaskbar";
 			this.checkCaptureTaskbar.TabIndex = 3;
 			this.checkCaptureTaskbar.Text = "Capture the taskbar";
+			this.checkCaptureTaskbar.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// radioCaptureWindow
 			// 
@@ -1195,6 +1228,7 @@ namespace SnapShooter_2007
 			this.radioCaptureWindow.Name = "radioCaptureWindow";
 			this.radioCaptureWindow.TabIndex = 4;
 			this.radioCaptureWindow.Text = "Active window";
+			this.radioCaptureWindow.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// checkCaptureClientArea
 			// 
@@ -1212,6 +1246,7 @@ namespace SnapShooter_2007
 			this.checkMousePointer.Name = "checkMousePointer";
 			this.checkMousePointer.TabIndex = 6;
 			this.checkMousePointer.Text = "Capture the mouse pointer";
+			this.checkMousePointer.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// checkClipboard
 			// 
@@ -1220,6 +1255,7 @@ namespace SnapShooter_2007
 			this.checkClipboard.Name = "checkClipboard";
 			this.checkClipboard.TabIndex = 7;
 			this.checkClipboard.Text = "Copy the image to the clipboard";
+			this.checkClipboard.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// panelProgramSettings
 			// 
@@ -1251,6 +1287,7 @@ namespace SnapShooter_2007
 			this.checkMinimizeToTray.Name = "checkMinimizeToTray";
 			this.checkMinimizeToTray.TabIndex = 0;
 			this.checkMinimizeToTray.Text = "Minimize to tray";
+			this.checkMinimizeToTray.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// checkStartOnWindowsStart
 			// 
@@ -1259,6 +1296,7 @@ namespace SnapShooter_2007
 			this.checkStartOnWindowsStart.Name = "checkStartOnWindowsStart";
 			this.checkStartOnWindowsStart.TabIndex = 1;
 			this.checkStartOnWindowsStart.Text = "Start with Windows";
+			this.checkStartOnWindowsStart.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// checkToolTips
 			// 
@@ -1267,6 +1305,7 @@ namespace SnapShooter_2007
 			this.checkToolTips.Name = "checkToolTips";
 			this.checkToolTips.TabIndex = 2;
 			this.checkToolTips.Text = "Show tooltips";
+			this.checkToolTips.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// checkSilentPlugins
 			// 
@@ -1275,6 +1314,7 @@ namespace SnapShooter_2007
 			this.checkSilentPlugins.Name = "checkSilentPlugins";
 			this.checkSilentPlugins.TabIndex = 3;
 			this.checkSilentPlugins.Text = "Silent plugins";
+			this.checkSilentPlugins.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// checkPredictSize
 			// 
@@ -1336,6 +1376,7 @@ namespace SnapShooter_2007
 			this.checkDisableLog.Name = "checkDisableLog";
 			this.checkDisableLog.TabIndex = 0;
 			this.checkDisableLog.Text = "Disable the log";
+			this.checkDisableLog.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// linkResetDefaults
 			// 
@@ -1344,6 +1385,7 @@ namespace SnapShooter_2007
 			this.linkResetDefaults.Name = "linkResetDefaults";
 			this.linkResetDefaults.TabIndex = 0;
 			this.linkResetDefaults.Text = "Reset to default settings";
+			this.linkResetDefaults.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkResetDefaults_LinkClicked);
 			// 
 			// panelUpdates
 			// 
@@ -1387,6 +1429,7 @@ namespace SnapShooter_2007
 			this.checkUpdateOnStart.Name = "checkUpdateOnStart";
 			this.checkUpdateOnStart.TabIndex = 1;
 			this.checkUpdateOnStart.Text = "Check for updates on start";
+			this.checkUpdateOnStart.CheckedChanged += new System.EventHandler(this.setting_Changed);
 			// 
 			// labelApplicationServer
 			// 
@@ -1474,6 +1517,8 @@ namespace SnapShooter_2007
 			this.listPlugins.TabIndex = 0;
 			this.listPlugins.View = System.Windows.Forms.View.Details;
 			this.listPlugins.MouseClick += new System.Windows.Forms.MouseEventHandler(this.listPlugins_MouseClick);
+			this.listPlugins.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.listPlugins_ItemChecked);
+			this.listPlugins.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.listPlugins_ColumnClick);
 			// 
 			// columnName
 			// 
@@ -1505,6 +1550,7 @@ namespace SnapShooter_2007
 			this.picArrowUp.Location = new System.Drawing.Point(436, 32);
 			this.picArrowUp.Name = "picArrowUp";
 			this.picArrowUp.Size = new System.Drawing.Size(20, 20);
+			this.picArrowUp.Click += new System.EventHandler(this.picArrowUp_Click);
 			// 
 			// picArrowDown
 			// 
@@ -1512,6 +1558,7 @@ namespace SnapShooter_2007
 			this.picArrowDown.Location = new System.Drawing.Point(436, 56);
 			this.picArrowDown.Name = "picArrowDown";
 			this.picArrowDown.Size = new System.Drawing.Size(20, 20);
+			this.picArrowDown.Click += new System.EventHandler(this.picArrowDown_Click);
 			// 
 			// panelExplicit
 			// 
@@ -1680,6 +1727,8 @@ namespace SnapShooter_2007
 			this.picTitleBar.Location = new System.Drawing.Point(0, 0);
 			this.picTitleBar.Name = "picTitleBar";
 			this.picTitleBar.Size = new System.Drawing.Size(620, 22);
+			this.picTitleBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picTitleBar_MouseDown);
+			this.picTitleBar.MouseMove += new System.Windows.Forms.MouseEventHandler(this.picTitleBar_MouseMove);
 			// 
 			// picSideFrameTop
 			// 
@@ -1716,11 +1765,13 @@ namespace SnapShooter_2007
 			// 
 			this.menuItemRestore.Name = "menuItemRestore";
 			this.menuItemRestore.Text = "&Restore";
+			this.menuItemRestore.Click += new System.EventHandler(this.menuItemRestore_Click);
 			// 
 			// menuItemExit
 			// 
 			this.menuItemExit.Name = "menuItemExit";
 			this.menuItemExit.Text = "E&xit";
+			this.menuItemExit.Click += new System.EventHandler(this.menuItemExit_Click);
 			// 
 			// menuTrayIcon
 			// 
@@ -1733,6 +1784,7 @@ namespace SnapShooter_2007
 			// 
 			this.trayIcon.ContextMenuStrip = this.menuTrayIcon;
 			this.trayIcon.Text = "SnapShooter 2007";
+			this.trayIcon.DoubleClick += new System.EventHandler(this.menuItemRestore_Click);
 			// 
 			// menuItemNoPlugins
 			// 
@@ -1858,6 +1910,8 @@ namespace SnapShooter_2007
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "SnapShooter 2007";
 			this.Load += new System.EventHandler(this.MainForm_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
+			this.Resize += new System.EventHandler(this.MainForm_Resize);
 			((System.ComponentModel.ISupportInitialize)(this.trackQuality)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numInterval)).EndInit();
 			this.statusStrip1.ResumeLayout(false);
