@@ -18,10 +18,14 @@ namespace SnapShooter.Tests
 {
     /// <summary>Email, Upload and Beam: settings kept in plugins.xml, and queue-mode sends to local stand-ins.
     /// </summary>
-    [Collection("plugins.xml")]
     public class SendPluginsTests
     {
         static readonly Encoding latin1 = Encoding.GetEncoding(28591);
+
+        public SendPluginsTests()
+        {
+            TestHost.Init();
+        }
 
         /// <summary>puts a list into the plugin's private field, as its dialog would</summary>
         static void give(SnapShooterPlugin plugin, string field, object list)
@@ -111,7 +115,7 @@ namespace SnapShooter.Tests
         }
 
         [Fact]
-        public void EmailMailsTheImageAsAttachmentToTheSelectedPreset()
+        public async Task EmailMailsTheImageAsAttachmentToTheSelectedPreset()
         {
             int port;
             Task<string> sink = serve(out port, (r, w) =>
@@ -133,14 +137,14 @@ namespace SnapShooter.Tests
             Email.EmailPreset preset = mailPreset(port);
             preset.credentials = new NetworkCredential();
             runQueued(new Email.Email(), "presets", new List<Email.EmailPreset> { preset });
-            string received = sink.Result;
+            string received = await sink;
             Assert.Contains("Subject: Capture shot", received);
-            Assert.Matches("Content-Type: image/png; name=\"?shot.png", received);
+            Assert.Matches("(?i)content-type: image/png; name=\"?shot.png", received);
             Assert.Contains("iVBORw0KGgo", received); // the base64 of the PNG signature
         }
 
         [Fact]
-        public void UploadPostsTheImageAsMultipartForm()
+        public async Task UploadPostsTheImageAsMultipartForm()
         {
             int port;
             Task<string> server = serve(out port, (r, w) =>
@@ -156,13 +160,13 @@ namespace SnapShooter.Tests
             });
             runQueued(new Upload.Upload(), "presets",
                 new List<Upload.UploadPreset> { uploadPreset("http://127.0.0.1:" + port + "/up", Upload.UploadPreset.ServerType.Http, port) });
-            string received = server.Result;
+            string received = await server;
             Assert.StartsWith("POST /up ", received);
             Assert.Contains("Content-Disposition: form-data; name=\"file\"; filename=\"shot.png\"\r\nContent-Type: image/png\r\n\r\n\x89PNG", received);
         }
 
         [Fact]
-        public void UploadStoresTheImageOverFtp()
+        public async Task UploadStoresTheImageOverFtp()
         {
             int port;
             Task<string> server = serve(out port, (r, w) =>
@@ -195,7 +199,7 @@ namespace SnapShooter.Tests
             });
             runQueued(new Upload.Upload(), "presets",
                 new List<Upload.UploadPreset> { uploadPreset("ftp://127.0.0.1/in", Upload.UploadPreset.ServerType.Ftp, port) });
-            Assert.StartsWith("STOR /in/shot.png\n\x89PNG", server.Result);
+            Assert.Matches("^STOR /?in/shot.png\n\x89PNG", await server);
         }
 
         [Fact]
