@@ -69,10 +69,9 @@ namespace Beam
         }
         private void buttonSend_Click(object sender, EventArgs e)
         {
+            Cursor.Current = Cursors.WaitCursor;
             try
             {
-                Cursor.Current = Cursors.WaitCursor;
-                toolStripStatusLabel1.Text = "Sending..";
                 // The image goes to every ticked device, in list order; the first failure stops
                 // the rest.
                 foreach(BeamDevice device in devices)
@@ -85,10 +84,7 @@ namespace Beam
             {
                 toolStripStatusLabel1.Text = "Failed: " + ex.Message;
             }
-            finally
-            {
-                Cursor.Current = Cursors.Default;
-            }
+            Cursor.Current = Cursors.Default;
         }
         /// <summary>
         /// Pushes the image over OBEX to the device as a file named by its Tag (e.g. "shot.png")

@@ -294,6 +294,7 @@ namespace Email
             // checkReplaceName
             // 
             this.checkReplaceName.AutoSize = true;
+            this.checkReplaceName.Checked = true;
             this.checkReplaceName.Location = new System.Drawing.Point(18, 190);
             this.checkReplaceName.TabIndex = 5;
             this.checkReplaceName.Text = "Replace ¤ with image name";
@@ -303,6 +304,7 @@ namespace Email
             // checkReplaceExtension
             // 
             this.checkReplaceExtension.AutoSize = true;
+            this.checkReplaceExtension.Checked = true;
             this.checkReplaceExtension.Location = new System.Drawing.Point(18, 212);
             this.checkReplaceExtension.TabIndex = 6;
             this.checkReplaceExtension.Text = "Replace ~ with image extension";

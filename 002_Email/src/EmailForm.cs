@@ -141,14 +141,10 @@ namespace Email
             EmailPreset preset = readPreset("default", true);
             if(preset == null)
                 return;
+            // The mail is sent synchronously on the UI thread.
+            Cursor.Current = Cursors.WaitCursor;
             try
             {
-                Cursor.Current = Cursors.WaitCursor;
-                toolStripStatusLabel1.Text = "Sending..";
-                // The mail is sent synchronously on the UI thread; the finally block re-enables
-                // every top-level control.
-                foreach(Control control in Controls)
-                    control.Enabled = false;
                 sendEmail(preset, image);
                 toolStripStatusLabel1.Text = "Sent to " + preset.addressTo.Address;
             }
@@ -156,12 +152,7 @@ namespace Email
             {
                 toolStripStatusLabel1.Text = "Failed: " + ex.Message;
             }
-            finally
-            {
-                foreach(Control control in Controls)
-                    control.Enabled = true;
-                Cursor.Current = Cursors.Default;
-            }
+            Cursor.Current = Cursors.Default;
         }
         /// <summary>
         /// Mails the image as an attachment named by its Tag (e.g. "shot.png") and encoded in the
