@@ -463,6 +463,9 @@ namespace External {
 			// block below is never reached.
 			if (images == null || images.Length == 0 || PluginManager.getNumPlugins() == 0) return;
 
+            // Each captured image advances the counters once, before the plugins name it
+            foreach (Bitmap image in images) updateCounters(counters);
+
             // beforeImages holds the last good array, so a failed plugin or one returning null
             // falls back to the previous output, not the original capture.
             Bitmap[] beforeImages = images;

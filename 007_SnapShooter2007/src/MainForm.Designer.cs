@@ -1557,6 +1557,7 @@ namespace SnapShooter_2007
 			this.picPreviewUp.Location = new System.Drawing.Point(10, 162);
 			this.picPreviewUp.Name = "picPreviewUp";
 			this.picPreviewUp.Size = new System.Drawing.Size(16, 16);
+			this.picPreviewUp.Click += new System.EventHandler(this.picPreviewUp_Click);
 			// 
 			// labelExplicitNumber
 			// 
@@ -1570,6 +1571,7 @@ namespace SnapShooter_2007
 			this.picPreviewDown.Location = new System.Drawing.Point(70, 162);
 			this.picPreviewDown.Name = "picPreviewDown";
 			this.picPreviewDown.Size = new System.Drawing.Size(16, 16);
+			this.picPreviewDown.Click += new System.EventHandler(this.picPreviewDown_Click);
 			// 
 			// picPreviewRemove
 			// 
@@ -1754,6 +1756,7 @@ namespace SnapShooter_2007
 			// 
 			this.menuItemPlaceInClipboard.Name = "menuItemPlaceInClipboard";
 			this.menuItemPlaceInClipboard.Text = "Place in &clipboard";
+			this.menuItemPlaceInClipboard.Click += new System.EventHandler(this.menuItemPlaceInClipboard_Click);
 			// 
 			// menuPlugins
 			// 

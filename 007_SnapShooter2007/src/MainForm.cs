@@ -64,6 +64,26 @@ namespace SnapShooter_2007 {
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// WM_DRAWCLIPBOARD (0x308, the clipboard changed) goes to SystemManager.captureClipboard
+        /// and on down the chain; WM_CHANGECBCHAIN (0x30D) relinks the chain when the next viewer
+        /// leaves it, or passes the message on.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x308)
+            {
+                SystemManager.captureClipboard();
+                SendMessage(nextClipboardViewer, m.Msg, m.WParam, m.LParam);
+            }
+            else if (m.Msg == 0x30D && m.WParam == nextClipboardViewer)
+                nextClipboardViewer = m.LParam;
+            else if (m.Msg == 0x30D)
+                SendMessage(nextClipboardViewer, m.Msg, m.WParam, m.LParam);
+            else
+                base.WndProc(ref m);
+        }
+
         private IContainer components;
 
         private System.Windows.Forms.Label labelHeaderBg;

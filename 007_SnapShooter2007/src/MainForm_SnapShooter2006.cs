@@ -105,6 +105,24 @@ namespace SnapShooter_2007
 				picPreview.removeImage(((External.ImageDataObject)propParameters.SelectedObject).index);
 			}
 		}
+
+		private void picPreviewUp_Click(object sender, System.EventArgs e)
+		{
+			picPreview.scrollLeft();
+		}
+
+		private void picPreviewDown_Click(object sender, System.EventArgs e)
+		{
+			picPreview.scrollRight();
+		}
+
+		private void menuItemPlaceInClipboard_Click(object sender, System.EventArgs e)
+		{
+			if (picPreview.Image != null)
+			{
+				Clipboard.SetImage(picPreview.Image);
+			}
+		}
 		
 		private void picPreviewUndo_Click(object sender, System.EventArgs e)
 		{

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Specialized;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using External;
+using KeyboardHookInterface;
+using SnapShooter_2007;
+using Xunit;
+using Settings = SnapShooter_2007.Properties.Settings;
+
+namespace SnapShooter.Tests
+{
+    public class ExplicitAndCountersTests
+    {
+        /// <summary>As Program.Main: the log folder, and the quality plugin that MainForm_Load asks for.</summary>
+        public ExplicitAndCountersTests()
+        {
+            TestHost.Init();
+            Directory.CreateDirectory(AppStrings.AppLogDir);
+            Directory.CreateDirectory(AppStrings.AppPluginDir + "\\QualityControl");
+            File.Copy(Path.Combine(TestHost.AppDir, "plugins", "QualityControl.dll"), AppStrings.AppPluginDir + "\\QualityControl\\QualityControl.dll", true);
+            Settings.Default.Reset();
+            Settings.Default.textFolder_Text = TestHost.TestDir;
+        }
+
+        /// <summary>MainForm_Load reads the saved settings, so they are saved before the form starts.</summary>
+        private static void run(Action<MainForm> test)
+        {
+            Settings.Default.Save();
+            try
+            {
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    test(form);
+                }
+            }
+            finally
+            {
+                SystemManager.deInitSystems();
+                Settings.Default.Reset();
+            }
+        }
+
+        private static object field(MainForm form, string name)
+        {
+            return typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        [Fact]
+        public void HotkeyInExplicitModeShowsTheCaptureWithTheSettingsNameAndFormat()
+        {
+            Settings.Default.radioPNG_Checked = false;
+            Settings.Default.radioGIF_Checked = true;
+            Settings.Default.radioCaptureNormal_Checked = false;
+            Settings.Default.radioCaptureExplicit_Checked = true;
+            Settings.Default.textName_Text = "explicit {#t}";
+            run(form =>
+            {
+                SystemManager.hook_KeyboardEvent(KeyEvent.WM_KEYUP, (VirtualKey)(int)Hotkey.PrintScreen);
+                ImagePreviewer preview = (ImagePreviewer)field(form, "picPreview");
+                ImageDataObject shown = (ImageDataObject)((PropertyGrid)field(form, "propParameters")).SelectedObject;
+                Assert.Equal(1, preview.getNumImages());
+                Assert.Same(shown.image, preview.Image);
+                Assert.Equal("explicit {#t}", shown.name);
+                Assert.Equal(Format.Gif, shown.format);
+                Assert.Equal("1/1", ((Label)field(form, "labelExplicitNumber")).Text);
+                Assert.Equal("explicit 1", SystemManager.parseName(shown.name));
+            });
+        }
+
+        [Fact]
+        public void CountersAdvancePerProcessedImageAndStartAgainInANewMonth()
+        {
+            Settings.Default.dateLastTime = DateTime.Now.AddMonths(-1);
+            Settings.Default.numImagesTotal = 10;
+            Settings.Default.numImagesToday = Settings.Default.numImagesThisWeek = Settings.Default.numImagesThisMonth = 5;
+            run(form =>
+            {
+                SystemManager.process(new Bitmap[] { new Bitmap(4, 4), new Bitmap(4, 4) });
+                ListDictionary counters = SystemManager.getCounters();
+                Assert.Equal(new object[] { 12, 2, 2, 2 }, new object[] { counters["#t"], counters["#d"], counters["#w"], counters["#m"] });
+                Assert.Equal(12, Settings.Default.numImagesTotal);
+                SystemManager.resetCounters();
+                Assert.Equal(0, SystemManager.getCounters()["#t"]);
+            });
+        }
+    }
+}
