@@ -88,14 +88,14 @@ namespace SnapShooter_2007
 			this.linkStatsResetCounters = new System.Windows.Forms.LinkLabel();
 			this.panelImageSettings = new System.Windows.Forms.Panel();
 			this.groupFormat = new System.Windows.Forms.GroupBox();
+			this.labelQuality = new System.Windows.Forms.Label();
+			this.trackQuality = new System.Windows.Forms.TrackBar();
+			this.labelQualityValue = new System.Windows.Forms.Label();
 			this.radioBMP = new System.Windows.Forms.RadioButton();
 			this.radioGIF = new System.Windows.Forms.RadioButton();
 			this.radioPNG = new System.Windows.Forms.RadioButton();
 			this.radioTIFF = new System.Windows.Forms.RadioButton();
 			this.radioJPG = new System.Windows.Forms.RadioButton();
-			this.labelQuality = new System.Windows.Forms.Label();
-			this.trackQuality = new System.Windows.Forms.TrackBar();
-			this.labelQualityValue = new System.Windows.Forms.Label();
 			this.groupSize = new System.Windows.Forms.GroupBox();
 			this.textWidth = new External.NumberBox();
 			this.labelX = new System.Windows.Forms.Label();
@@ -122,8 +122,8 @@ namespace SnapShooter_2007
 			this.numInterval = new System.Windows.Forms.NumericUpDown();
 			this.listInterval = new System.Windows.Forms.ComboBox();
 			this.groupMethod = new System.Windows.Forms.GroupBox();
-			this.radioCaptureScreen = new System.Windows.Forms.RadioButton();
 			this.listScreens = new System.Windows.Forms.ComboBox();
+			this.radioCaptureScreen = new System.Windows.Forms.RadioButton();
 			this.checkCombine = new System.Windows.Forms.CheckBox();
 			this.checkCaptureTaskbar = new System.Windows.Forms.CheckBox();
 			this.radioCaptureWindow = new System.Windows.Forms.RadioButton();
@@ -857,58 +857,18 @@ namespace SnapShooter_2007
 			// 
 			// groupFormat
 			// 
+			this.groupFormat.Controls.Add(this.labelQuality);
+			this.groupFormat.Controls.Add(this.trackQuality);
+			this.groupFormat.Controls.Add(this.labelQualityValue);
 			this.groupFormat.Controls.Add(this.radioBMP);
 			this.groupFormat.Controls.Add(this.radioGIF);
 			this.groupFormat.Controls.Add(this.radioPNG);
 			this.groupFormat.Controls.Add(this.radioTIFF);
 			this.groupFormat.Controls.Add(this.radioJPG);
-			this.groupFormat.Controls.Add(this.labelQuality);
-			this.groupFormat.Controls.Add(this.trackQuality);
-			this.groupFormat.Controls.Add(this.labelQualityValue);
 			this.groupFormat.Location = new System.Drawing.Point(0, 0);
 			this.groupFormat.Name = "groupFormat";
 			this.groupFormat.Size = new System.Drawing.Size(220, 130);
 			this.groupFormat.Text = "Format";
-			// 
-			// radioBMP
-			// 
-			this.radioBMP.AutoSize = true;
-			this.radioBMP.Location = new System.Drawing.Point(10, 18);
-			this.radioBMP.Name = "radioBMP";
-			this.radioBMP.TabIndex = 0;
-			this.radioBMP.Text = "BMP";
-			// 
-			// radioGIF
-			// 
-			this.radioGIF.AutoSize = true;
-			this.radioGIF.Location = new System.Drawing.Point(10, 38);
-			this.radioGIF.Name = "radioGIF";
-			this.radioGIF.TabIndex = 1;
-			this.radioGIF.Text = "GIF";
-			// 
-			// radioPNG
-			// 
-			this.radioPNG.AutoSize = true;
-			this.radioPNG.Location = new System.Drawing.Point(10, 58);
-			this.radioPNG.Name = "radioPNG";
-			this.radioPNG.TabIndex = 2;
-			this.radioPNG.Text = "PNG";
-			// 
-			// radioTIFF
-			// 
-			this.radioTIFF.AutoSize = true;
-			this.radioTIFF.Location = new System.Drawing.Point(10, 78);
-			this.radioTIFF.Name = "radioTIFF";
-			this.radioTIFF.TabIndex = 3;
-			this.radioTIFF.Text = "TIFF";
-			// 
-			// radioJPG
-			// 
-			this.radioJPG.AutoSize = true;
-			this.radioJPG.Location = new System.Drawing.Point(10, 98);
-			this.radioJPG.Name = "radioJPG";
-			this.radioJPG.TabIndex = 4;
-			this.radioJPG.Text = "JPG";
 			// 
 			// labelQuality
 			// 
@@ -924,7 +884,7 @@ namespace SnapShooter_2007
 			this.trackQuality.Minimum = 1;
 			this.trackQuality.Name = "trackQuality";
 			this.trackQuality.Size = new System.Drawing.Size(130, 45);
-			this.trackQuality.TabIndex = 5;
+			this.trackQuality.TabIndex = 0;
 			this.trackQuality.TickFrequency = 10;
 			this.trackQuality.Value = 80;
 			// 
@@ -933,6 +893,46 @@ namespace SnapShooter_2007
 			this.labelQualityValue.AutoSize = true;
 			this.labelQualityValue.Location = new System.Drawing.Point(80, 84);
 			this.labelQualityValue.Name = "labelQualityValue";
+			// 
+			// radioBMP
+			// 
+			this.radioBMP.Location = new System.Drawing.Point(10, 18);
+			this.radioBMP.Name = "radioBMP";
+			this.radioBMP.Size = new System.Drawing.Size(60, 17);
+			this.radioBMP.TabIndex = 1;
+			this.radioBMP.Text = "BMP";
+			// 
+			// radioGIF
+			// 
+			this.radioGIF.Location = new System.Drawing.Point(10, 38);
+			this.radioGIF.Name = "radioGIF";
+			this.radioGIF.Size = new System.Drawing.Size(60, 17);
+			this.radioGIF.TabIndex = 2;
+			this.radioGIF.Text = "GIF";
+			// 
+			// radioPNG
+			// 
+			this.radioPNG.Location = new System.Drawing.Point(10, 58);
+			this.radioPNG.Name = "radioPNG";
+			this.radioPNG.Size = new System.Drawing.Size(60, 17);
+			this.radioPNG.TabIndex = 3;
+			this.radioPNG.Text = "PNG";
+			// 
+			// radioTIFF
+			// 
+			this.radioTIFF.Location = new System.Drawing.Point(10, 78);
+			this.radioTIFF.Name = "radioTIFF";
+			this.radioTIFF.Size = new System.Drawing.Size(60, 17);
+			this.radioTIFF.TabIndex = 4;
+			this.radioTIFF.Text = "TIFF";
+			// 
+			// radioJPG
+			// 
+			this.radioJPG.Location = new System.Drawing.Point(10, 98);
+			this.radioJPG.Name = "radioJPG";
+			this.radioJPG.Size = new System.Drawing.Size(60, 17);
+			this.radioJPG.TabIndex = 5;
+			this.radioJPG.Text = "JPG";
 			// 
 			// groupSize
 			// 
@@ -1143,8 +1143,8 @@ namespace SnapShooter_2007
 			// 
 			// groupMethod
 			// 
-			this.groupMethod.Controls.Add(this.radioCaptureScreen);
 			this.groupMethod.Controls.Add(this.listScreens);
+			this.groupMethod.Controls.Add(this.radioCaptureScreen);
 			this.groupMethod.Controls.Add(this.checkCombine);
 			this.groupMethod.Controls.Add(this.checkCaptureTaskbar);
 			this.groupMethod.Controls.Add(this.radioCaptureWindow);
@@ -1156,21 +1156,21 @@ namespace SnapShooter_2007
 			this.groupMethod.Size = new System.Drawing.Size(230, 204);
 			this.groupMethod.Text = "Method";
 			// 
-			// radioCaptureScreen
-			// 
-			this.radioCaptureScreen.AutoSize = true;
-			this.radioCaptureScreen.Location = new System.Drawing.Point(10, 20);
-			this.radioCaptureScreen.Name = "radioCaptureScreen";
-			this.radioCaptureScreen.TabIndex = 0;
-			this.radioCaptureScreen.Text = "Screen";
-			// 
 			// listScreens
 			// 
 			this.listScreens.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.listScreens.Location = new System.Drawing.Point(100, 18);
 			this.listScreens.Name = "listScreens";
 			this.listScreens.Size = new System.Drawing.Size(120, 21);
-			this.listScreens.TabIndex = 1;
+			this.listScreens.TabIndex = 0;
+			// 
+			// radioCaptureScreen
+			// 
+			this.radioCaptureScreen.AutoSize = true;
+			this.radioCaptureScreen.Location = new System.Drawing.Point(10, 20);
+			this.radioCaptureScreen.Name = "radioCaptureScreen";
+			this.radioCaptureScreen.TabIndex = 1;
+			this.radioCaptureScreen.Text = "Screen";
 			// 
 			// checkCombine
 			// 
@@ -1178,7 +1178,7 @@ namespace SnapShooter_2007
 			this.checkCombine.Location = new System.Drawing.Point(26, 44);
 			this.checkCombine.Name = "checkCombine";
 			this.checkCombine.TabIndex = 2;
-			this.checkCombine.Text = "Combine the screens in one image";
+			this.checkCombine.Text = "Combine screens in one image";
 			// 
 			// checkCaptureTaskbar
 			// 
