@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using External;
 using KeyboardHookInterface;
@@ -85,6 +86,24 @@ namespace SnapShooter.Tests
                 Assert.Equal(12, Settings.Default.numImagesTotal);
                 SystemManager.resetCounters();
                 Assert.Equal(0, SystemManager.getCounters()["#t"]);
+            });
+        }
+
+        /// <summary>
+        /// The user32 stand-in sends no WM_DRAWCLIPBOARD under X, so the test hands it to WndProc
+        /// as Windows would.
+        /// </summary>
+        [Fact]
+        public void ClipboardChangeInAutomaticModeQueuesTheImageForProcessing()
+        {
+            Settings.Default.radioCaptureNormal_Checked = false;
+            Settings.Default.radioCaptureAutomatic_Checked = true;
+            run(form =>
+            {
+                Clipboard.SetImage(new Bitmap(4, 4));
+                typeof(MainForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Message.Create(form.Handle, 0x308, IntPtr.Zero, IntPtr.Zero) });
+                for (DateTime end = DateTime.Now.AddSeconds(5); Settings.Default.numImagesTotal == 0 && DateTime.Now < end; Thread.Sleep(20)) ;
+                Assert.Equal(1, Settings.Default.numImagesTotal);
             });
         }
     }
