@@ -89,7 +89,7 @@ namespace Beam
             // 
             // numericTimeout
             // 
-            this.numericTimeout.Location = new System.Drawing.Point(140, 184);
+            this.numericTimeout.Location = new System.Drawing.Point(150, 184);
             this.numericTimeout.Maximum = new decimal(new int[] {60, 0, 0, 0});
             this.numericTimeout.Minimum = new decimal(new int[] {1, 0, 0, 0});
             this.numericTimeout.Size = new System.Drawing.Size(45, 21);
@@ -117,7 +117,7 @@ namespace Beam
             // BeamForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Lavender;
             this.ClientSize = new System.Drawing.Size(334, 235);
             this.Controls.Add(this.statusStrip1);
