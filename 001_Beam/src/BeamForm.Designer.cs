@@ -102,7 +102,7 @@ namespace Beam
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabel1});
             this.statusStrip1.AutoSize = false;
-            this.statusStrip1.BackColor = System.Drawing.Color.Transparent;
+            this.statusStrip1.BackColor = System.Drawing.Color.Lavender;
             this.statusStrip1.Location = new System.Drawing.Point(0, 215);
             this.statusStrip1.Size = new System.Drawing.Size(334, 20);
             this.statusStrip1.SizingGrip = false;
