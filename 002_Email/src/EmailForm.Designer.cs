@@ -294,6 +294,7 @@ namespace Email
             // checkReplaceName
             // 
             this.checkReplaceName.AutoSize = true;
+            this.checkReplaceName.Checked = true;
             this.checkReplaceName.Location = new System.Drawing.Point(18, 190);
             this.checkReplaceName.TabIndex = 5;
             this.checkReplaceName.Text = "Replace ¤ with image name";
@@ -303,6 +304,7 @@ namespace Email
             // checkReplaceExtension
             // 
             this.checkReplaceExtension.AutoSize = true;
+            this.checkReplaceExtension.Checked = true;
             this.checkReplaceExtension.Location = new System.Drawing.Point(18, 212);
             this.checkReplaceExtension.TabIndex = 6;
             this.checkReplaceExtension.Text = "Replace ~ with image extension";
@@ -332,7 +334,7 @@ namespace Email
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabel1});
             this.statusStrip1.AutoSize = false;
-            this.statusStrip1.BackColor = System.Drawing.Color.Transparent;
+            this.statusStrip1.BackColor = System.Drawing.Color.Lavender;
             this.statusStrip1.Location = new System.Drawing.Point(0, 477);
             this.statusStrip1.Size = new System.Drawing.Size(334, 20);
             this.statusStrip1.SizingGrip = false;
@@ -347,7 +349,7 @@ namespace Email
             // EmailForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Lavender;
             this.ClientSize = new System.Drawing.Size(334, 497);
             this.Controls.Add(this.statusStrip1);
