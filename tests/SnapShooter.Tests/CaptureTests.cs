@@ -30,7 +30,6 @@ namespace SnapShooter.Tests
         /// </summary>
         public CaptureTests()
         {
-            TestHost.Init();
             form.Text = "Title of the window";
             form.Show();
             Rectangle client = form.RectangleToScreen(form.ClientRectangle);

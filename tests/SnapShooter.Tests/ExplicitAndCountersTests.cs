@@ -18,7 +18,6 @@ namespace SnapShooter.Tests
         /// <summary>As Program.Main: the log folder, and the quality plugin that MainForm_Load asks for.</summary>
         public ExplicitAndCountersTests()
         {
-            TestHost.Init();
             Directory.CreateDirectory(AppStrings.AppLogDir);
             Directory.CreateDirectory(AppStrings.AppPluginDir + "\\QualityControl");
             File.Copy(Path.Combine(TestHost.AppDir, "plugins", "QualityControl.dll"), AppStrings.AppPluginDir + "\\QualityControl\\QualityControl.dll", true);

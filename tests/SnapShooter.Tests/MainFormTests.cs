@@ -12,7 +12,6 @@ namespace SnapShooter.Tests
         [Fact]
         public void MainFormLoadsItsPluginsAndAppliesTheSavedSettings()
         {
-            TestHost.Init();
             // As Program.Main: the log folder exists, and the program's plugins folder (beside the
             // running executable) holds the quality plugin and Save.
             Directory.CreateDirectory(AppStrings.AppLogDir);

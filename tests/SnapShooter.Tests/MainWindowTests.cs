@@ -18,7 +18,6 @@ namespace SnapShooter.Tests
         /// <summary>As Program.Main: the log folder, and the program's plugins folder holding the given plugins</summary>
         static MainForm start(string folder, params string[] plugins)
         {
-            TestHost.Init();
             Directory.CreateDirectory(AppStrings.AppLogDir);
             if (Directory.Exists(AppStrings.AppPluginDir))
                 Directory.Delete(AppStrings.AppPluginDir, true);

@@ -11,10 +11,9 @@ namespace SnapShooter.Tests
     {
         private static readonly string pluginDir = Path.Combine(TestHost.TestDir, "plugins");
 
-        /// <summary>copies built plugins into the test's own plugins folder (beside plugins.xml), one folder each</summary>
+        /// <summary>copies built plugins into a plugins folder of the test's own, one folder each</summary>
         private static void installPlugins(params string[] names)
         {
-            TestHost.Init();
             if (Directory.Exists(pluginDir))
                 Directory.Delete(pluginDir, true);
             for (int i = 0; i < names.Length; i++)

@@ -15,7 +15,6 @@ namespace SnapShooter.Tests
     {
         static SnapShooterPlugin load(string name)
         {
-            TestHost.Init();
             PluginManager.loadPlugins(Path.Combine(TestHost.AppDir, "plugins"));
             return PluginManager.getPlugins().Find(p => p.getName() == name);
         }

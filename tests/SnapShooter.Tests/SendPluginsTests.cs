@@ -24,7 +24,6 @@ namespace SnapShooter.Tests
 
         public SendPluginsTests()
         {
-            TestHost.Init();
         }
 
         /// <summary>puts a list into the plugin's private field, as its dialog would</summary>

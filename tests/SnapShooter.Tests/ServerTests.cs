@@ -35,7 +35,6 @@ namespace SnapShooter.Tests
         [Fact]
         public void PluginListedOnTheServerInstallsIntoItsOwnPluginFolder()
         {
-            TestHost.Init();
             Directory.CreateDirectory(AppStrings.AppLogDir);
             // the stand-in server: a static file server over the extensions' folder
             byte[] package;

@@ -1,21 +1,14 @@
-using System;
 using System.IO;
-using System.Reflection;
 
 namespace SnapShooter.Tests
 {
     /// <summary>
-    /// The test assembly stands as the entry assembly, as the program does when it runs: the plugins
-    /// keep plugins.xml beside it, in bin/tests/plugins.
+    /// Where the tests find the built program. The tests run in the test host's own AppDomain, so the
+    /// test host is the entry assembly and the folder that Application.StartupPath names: the plugins
+    /// keep plugins.xml in its plugins folder, as the program's plugins do beside the program.
     /// </summary>
     public static class TestHost
     {
-        private static readonly object gate = new object();
-
-        public static void Main()
-        {
-        }
-
         public static string TestDir
         {
             get { return Path.GetDirectoryName(typeof(TestHost).Assembly.Location); }
@@ -25,15 +18,6 @@ namespace SnapShooter.Tests
         public static string AppDir
         {
             get { return Path.GetDirectoryName(TestDir); }
-        }
-
-        public static void Init()
-        {
-            lock (gate)
-            {
-                if (Assembly.GetEntryAssembly() == null)
-                    AppDomain.CurrentDomain.ExecuteAssembly(typeof(TestHost).Assembly.Location);
-            }
         }
     }
 }
