@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using System.Drawing;
-using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,38 +14,11 @@ namespace SnapShooter.Tests
 {
     public class ExplicitAndCountersTests
     {
-        /// <summary>As Program.Main: the log folder, and the quality plugin that MainForm_Load asks for.</summary>
         public ExplicitAndCountersTests()
         {
-            Directory.CreateDirectory(AppStrings.AppLogDir);
-            Directory.CreateDirectory(AppStrings.AppPluginDir + "\\QualityControl");
-            File.Copy(Path.Combine(TestHost.AppDir, "plugins", "QualityControl.dll"), AppStrings.AppPluginDir + "\\QualityControl\\QualityControl.dll", true);
+            TestHost.installPlugins("QualityControl");
             Settings.Default.Reset();
             Settings.Default.textFolder_Text = TestHost.TestDir;
-        }
-
-        /// <summary>MainForm_Load reads the saved settings, so they are saved before the form starts.</summary>
-        private static void run(Action<MainForm> test)
-        {
-            Settings.Default.Save();
-            try
-            {
-                using (MainForm form = new MainForm())
-                {
-                    form.Show();
-                    test(form);
-                }
-            }
-            finally
-            {
-                SystemManager.deInitSystems();
-                Settings.Default.Reset();
-            }
-        }
-
-        private static object field(MainForm form, string name)
-        {
-            return typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
         [Fact]
@@ -57,16 +29,16 @@ namespace SnapShooter.Tests
             Settings.Default.radioCaptureNormal_Checked = false;
             Settings.Default.radioCaptureExplicit_Checked = true;
             Settings.Default.textName_Text = "explicit {#t}";
-            run(form =>
+            TestHost.runMainForm(form =>
             {
                 SystemManager.hook_KeyboardEvent(KeyEvent.WM_KEYUP, (VirtualKey)(int)Hotkey.PrintScreen);
-                ImagePreviewer preview = (ImagePreviewer)field(form, "picPreview");
-                ImageDataObject shown = (ImageDataObject)((PropertyGrid)field(form, "propParameters")).SelectedObject;
+                ImagePreviewer preview = TestHost.field<ImagePreviewer>(form, "picPreview");
+                ImageDataObject shown = (ImageDataObject)TestHost.field<PropertyGrid>(form, "propParameters").SelectedObject;
                 Assert.Equal(1, preview.getNumImages());
                 Assert.Same(shown.image, preview.Image);
                 Assert.Equal("explicit {#t}", shown.name);
                 Assert.Equal(Format.Gif, shown.format);
-                Assert.Equal("1/1", ((Label)field(form, "labelExplicitNumber")).Text);
+                Assert.Equal("1/1", TestHost.field<Label>(form, "labelExplicitNumber").Text);
                 Assert.Equal("explicit 1", SystemManager.parseName(shown.name));
             });
         }
@@ -77,7 +49,7 @@ namespace SnapShooter.Tests
             Settings.Default.dateLastTime = DateTime.Now.AddMonths(-1);
             Settings.Default.numImagesTotal = 10;
             Settings.Default.numImagesToday = Settings.Default.numImagesThisWeek = Settings.Default.numImagesThisMonth = 5;
-            run(form =>
+            TestHost.runMainForm(form =>
             {
                 SystemManager.process(new Bitmap[] { new Bitmap(4, 4), new Bitmap(4, 4) });
                 ListDictionary counters = SystemManager.getCounters();
@@ -97,7 +69,7 @@ namespace SnapShooter.Tests
         {
             Settings.Default.radioCaptureNormal_Checked = false;
             Settings.Default.radioCaptureAutomatic_Checked = true;
-            run(form =>
+            TestHost.runMainForm(form =>
             {
                 Clipboard.SetImage(new Bitmap(4, 4));
                 typeof(MainForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Message.Create(form.Handle, 0x308, IntPtr.Zero, IntPtr.Zero) });

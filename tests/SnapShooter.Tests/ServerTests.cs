@@ -35,7 +35,7 @@ namespace SnapShooter.Tests
         [Fact]
         public void PluginListedOnTheServerInstallsIntoItsOwnPluginFolder()
         {
-            Directory.CreateDirectory(AppStrings.AppLogDir);
+            TestHost.installPlugins("QualityControl");
             // the stand-in server: a static file server over the extensions' folder
             byte[] package;
             using (MemoryStream zip = new MemoryStream())
@@ -77,33 +77,26 @@ namespace SnapShooter.Tests
             string installed = AppStrings.AppPluginDir + "/Stamp/Stamp.dll";
             try
             {
-                using (MainForm form = new MainForm())
+                TestHost.runMainForm(form =>
                 {
-                    form.Show();
-                    click(form, "linkRefreshPlugins_LinkClicked");
-                    Control list = (Control)typeof(MainForm).GetField("panelPluginListView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    TestHost.click(form, "linkRefreshPlugins_LinkClicked");
+                    Control list = TestHost.field<Control>(form, "panelPluginListView");
                     waitFor(() => list.Controls.Count == 1);
                     ExtensionListViewItem item = (ExtensionListViewItem)list.Controls[0];
                     Assert.False(item.isInstalled());
                     typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { EventArgs.Empty });
-                    click(form, "linkInstallPlugin_LinkClicked");
+                    TestHost.click(form, "linkInstallPlugin_LinkClicked");
                     waitFor(() => item.isInstalled());
                     Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(installed));
-                }
+                });
             }
             finally
             {
-                SystemManager.deInitSystems();
                 server.Close();
                 File.Delete(AppStrings.AppDataDir + "/" + AppStrings.AppServerFile);
                 if (Directory.Exists(AppStrings.AppPluginDir + "/Stamp"))
                     Directory.Delete(AppStrings.AppPluginDir + "/Stamp", true);
             }
-        }
-
-        private static void click(MainForm form, string handler)
-        {
-            typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
         }
 
         /// <summary>pumps the form's messages (the web client's callbacks) until the condition holds</summary>

@@ -1,11 +1,17 @@
+using System;
 using System.IO;
+using System.Reflection;
+using External;
+using SnapShooter_2007;
+using Settings = SnapShooter_2007.Properties.Settings;
 
 namespace SnapShooter.Tests
 {
     /// <summary>
-    /// Where the tests find the built program. The tests run in the test host's own AppDomain, so the
-    /// test host is the entry assembly and the folder that Application.StartupPath names: the plugins
-    /// keep plugins.xml in its plugins folder, as the program's plugins do beside the program.
+    /// Where the tests find the built program, and MainForm started as Program starts it. The tests
+    /// run in the test host's own AppDomain, so the test host is the entry assembly and the folder
+    /// that Application.StartupPath names: the plugins keep plugins.xml in its plugins folder, as the
+    /// program's plugins do beside the program.
     /// </summary>
     public static class TestHost
     {
@@ -18,6 +24,53 @@ namespace SnapShooter.Tests
         public static string AppDir
         {
             get { return Path.GetDirectoryName(TestDir); }
+        }
+
+        /// <summary>As Program.Main: the log folder, and the program's plugins folder holding the given plugins</summary>
+        public static void installPlugins(params string[] names)
+        {
+            Directory.CreateDirectory(AppStrings.AppLogDir);
+            if (Directory.Exists(AppStrings.AppPluginDir))
+                Directory.Delete(AppStrings.AppPluginDir, true);
+            foreach (string name in names)
+            {
+                Directory.CreateDirectory(AppStrings.AppPluginDir + "\\" + name);
+                File.Copy(Path.Combine(AppDir, "plugins", name + ".dll"), AppStrings.AppPluginDir + "\\" + name + "\\" + name + ".dll");
+            }
+        }
+
+        /// <summary>
+        /// Runs the test on MainForm as Program shows it. MainForm_Load reads the saved settings, so
+        /// they are saved first; afterwards the systems are shut down and the settings reset.
+        /// </summary>
+        public static void runMainForm(Action<MainForm> test)
+        {
+            Settings.Default.Save();
+            try
+            {
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    test(form);
+                }
+            }
+            finally
+            {
+                SystemManager.deInitSystems();
+                Settings.Default.Reset();
+            }
+        }
+
+        /// <summary>a control or other private field of MainForm</summary>
+        public static T field<T>(MainForm form, string name)
+        {
+            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>calls a handler of MainForm as its control does</summary>
+        public static void click(MainForm form, string handler)
+        {
+            typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
         }
     }
 }
