@@ -95,11 +95,12 @@ namespace Beam {
                     this.devices = form.Devices;
                     this.timeout = form.Timeout;
                 } else {
-                    Bitmap img = data.images[0];
-                    // In normal mode the existing Tag gets the format extension appended, for
-                    // example "shot" becomes "shot.png".
-                    img.Tag = img.Tag + "." +
-                    data.format.ToString().ToLower();
+                    // In normal mode each image's existing Tag gets the format extension
+                    // appended, for example "shot" becomes "shot.png".
+                    foreach (Bitmap img in data.images) {
+                        img.Tag = img.Tag + "." +
+                        data.format.ToString().ToLower();
+                    }
                     foreach (BeamDevice device in devices) {
                         if (device.selected) {
                             // Every image goes to every selected device, in list order.

@@ -149,11 +149,9 @@ namespace Email
                 }
                 else
                 {
-                    // apply extension to image names
-                    Bitmap image = data.images[0];
-                    // Only the first image gets the extension appended to its tag; the other
-                    // images keep their tags unchanged.
-                    image.Tag += "." + data.format.ToString().ToLower();
+                    // apply extension to image names: every image's tag gets it
+                    foreach (Bitmap image in data.images)
+                        image.Tag += "." + data.format.ToString().ToLower();
 
                     foreach (EmailPreset preset in presets)
                     {

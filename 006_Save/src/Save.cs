@@ -69,8 +69,12 @@ namespace Save
                     saveFileDialog.FileName = data.name;
                     // Only the first image is saved. On Cancel nothing is written, yet the images
                     // are still returned.
+                    // The chosen file's extension gives the format; a JPEG takes the image quality.
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
-                        data.images[0].Save(saveFileDialog.FileName, SSPlugin.ImageCompression.getImageFormat(Path.GetExtension(saveFileDialog.FileName)));
+                    {
+                        string extension = Path.GetExtension(saveFileDialog.FileName);
+                        data.images[0].Save(saveFileDialog.FileName, SSPlugin.ImageCompression.getImageCodec(extension), ImageFormat.Jpeg.Equals(SSPlugin.ImageCompression.getImageFormat(extension)) ? SSPlugin.ImageCompression.getJpegCompressionParameter(data.quality) : null);
+                    }
 
                     return data.images;
                 }
@@ -91,10 +95,11 @@ namespace Save
                         file = data.path + "\\" + data.images[i].Tag + "." + data.format.ToString().ToLower();
                         file = checkOverwrite(file);
                         // The format comes from the capture setting rather than from the final
-                        // file name. The file is opened through File.Create, so the backslash path
-                        // also works under Mono's MONO_IOMAP, which GDI+'s own file saving skips.
+                        // file name, and a JPEG takes the image quality. The file is opened through
+                        // File.Create, so the backslash path also works under Mono's MONO_IOMAP,
+                        // which GDI+'s own file saving skips.
                         using (FileStream stream = File.Create(file))
-                            data.images[i].Save(stream, SSPlugin.ImageCompression.getImageFormat(data.format.ToString()));
+                            data.images[i].Save(stream, SSPlugin.ImageCompression.getImageCodec(data.format.ToString()), data.format == PluginData.Format.Jpg ? SSPlugin.ImageCompression.getJpegCompressionParameter(data.quality) : null);
                     }
                     return data.images;
                 }

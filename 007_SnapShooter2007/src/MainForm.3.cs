@@ -107,7 +107,7 @@ namespace SnapShooter_2007
             if (this.updateFiles.Count == 0)
             {
                 SystemManager.writeLog("(Update) Application is up to date");
-                endUpdate(getString("Application is up to date."));
+                endUpdate(getString("Application is up to date!"));
                 return;
             }
 

@@ -582,6 +582,10 @@ namespace SnapShooter_2007
 					External.SystemManager.catchError(ex, true);
 					return;
 				}
+				finally
+				{
+					e.Result.Close();
+				}
 				try
 				{
 					nav = nav.SelectSingleNode("snapshooter/plugin");
@@ -697,6 +701,10 @@ namespace SnapShooter_2007
 					External.SystemManager.writeLog("(Extensions) The server connection failed");
 					External.SystemManager.catchError(ex, true);
 					return;
+				}
+				finally
+				{
+					e.Result.Close();
 				}
 				try
 				{

@@ -153,10 +153,11 @@ namespace Upload {
 
 				} else {
 
-					Bitmap i = data.images[0];
-					// In the other modes only the first image gets the extension appended to its
-					// existing Tag, yet every image is uploaded.
-					i.Tag = i.Tag + "." + data.format.ToString().ToLower();
+					// In the other modes every image gets the extension appended to its existing
+					// Tag, and every image is uploaded.
+					foreach (Bitmap i in data.images) {
+						i.Tag = i.Tag + "." + data.format.ToString().ToLower();
+					}
 
 					foreach (UploadPreset p in this.presets) {
 						

@@ -330,8 +330,8 @@ namespace Upload
             }
         }
         /// <summary>
-        /// Posts the image as a multipart form to preset.uri. It returns a status line, or the
-        /// regex match when one is found, and lets failures propagate.
+        /// Posts the image as a multipart form to preset.uri's host and path at preset.port. It
+        /// returns a status line, or the regex match when one is found, and lets failures propagate.
         /// </summary>
         public static string doHttpUpload(UploadPreset preset, Image image)
         {
@@ -344,7 +344,7 @@ namespace Upload
                 ServicePointManager.Expect100Continue = false;
                 UriBuilder TempUri = new UriBuilder("http", preset.uri.Host, preset.port, preset.uri.AbsolutePath);
 
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(preset.uri);
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(TempUri.Uri);
                 System.Drawing.Imaging.ImageFormat imageformat = System.Drawing.Imaging.ImageFormat.Jpeg;
                 // Any extension not listed here, ".jpeg" included, is sent as JPEG. Tag must hold
                 // a file name.

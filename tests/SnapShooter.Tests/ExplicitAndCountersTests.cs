@@ -22,8 +22,10 @@ namespace SnapShooter.Tests
         }
 
         [Fact]
-        public void HotkeyInExplicitModeShowsTheCaptureWithTheSettingsNameAndFormat()
+        public void HotkeyInExplicitModeShowsTheCaptureWithItsOwnSizeAndTheSettingsNameAndFormat()
         {
+            Settings.Default.textWidth_Text = "200";
+            Settings.Default.textHeight_Text = "100";
             Settings.Default.radioPNG_Checked = false;
             Settings.Default.radioGIF_Checked = true;
             Settings.Default.radioCaptureNormal_Checked = false;
@@ -38,6 +40,7 @@ namespace SnapShooter.Tests
                 Assert.Same(shown.image, preview.Image);
                 Assert.Equal("explicit {#t}", shown.name);
                 Assert.Equal(Format.Gif, shown.format);
+                Assert.Equal(shown.image.Size, shown.Size);
                 Assert.Equal("1/1", TestHost.field<Label>(form, "labelExplicitNumber").Text);
                 Assert.Equal("explicit 1", SystemManager.parseName(shown.name));
             });

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
 using External;
 using Xunit;
 using Settings = SnapShooter_2007.Properties.Settings;
@@ -19,8 +20,10 @@ namespace SnapShooter.Tests
             Settings.Default.radioCaptureExplicit_Checked = true;
             Settings.Default.textName_Text = "test {#t}";
             Settings.Default.textFolder_Text = TestHost.TestDir;
+            Settings.Default.checkToolTips_Checked = false;
             TestHost.runMainForm(form =>
             {
+                Assert.False(TestHost.field<ToolTip>(form, "tipDesc").Active);
                 List<string> names = PluginManager.getPlugins().ConvertAll(p => p.getName());
                 names.Sort();
                 Assert.Equal(new List<string> { "QualityControl", "Save" }, names);

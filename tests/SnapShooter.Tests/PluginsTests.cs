@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using External;
 using SSPlugin;
 using Xunit;
@@ -33,7 +34,7 @@ namespace SnapShooter.Tests
         }
 
         [Fact]
-        public void SaveWritesEachImageUnderItsNameAndNumbersATakenName()
+        public void SaveWritesEachImageUnderItsNameAtTheQualityAndNumbersATakenName()
         {
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(dir);
@@ -49,6 +50,10 @@ namespace SnapShooter.Tests
             Assert.Equal(new[] { "shot (1).jpg", "shot.jpg" }, names);
             using (Image stored = Image.FromFile(Path.Combine(dir, "shot (1).jpg")))
                 Assert.Equal(new Size(300, 100), stored.Size);
+            // quality 50 keeps the standard luminance table, whose first entry is 16, in the JPEG's DQT segment (FF DB)
+            byte[] jpeg = File.ReadAllBytes(Path.Combine(dir, "shot.jpg"));
+            int dqt = Enumerable.Range(0, jpeg.Length - 1).First(i => jpeg[i] == 0xFF && jpeg[i + 1] == 0xDB);
+            Assert.Equal(16, jpeg[dqt + 5]);
             Directory.Delete(dir, true);
         }
 
@@ -68,7 +73,8 @@ namespace SnapShooter.Tests
             watermark.writeSetting("textOpacity", "255");
             watermark.writeSetting("shadow", "False");
             watermark.writeSetting("color", Color.Red.ToArgb().ToString());
-            watermark.writeSetting("textPosition", "TopLeft");
+            watermark.writeSetting("text", "Mark");
+            watermark.writeSetting("textPosition", "BottomLeft");
             watermark.init();
             Bitmap result = queue(watermark, filled(Color.White), PluginData.Format.Png, Size.Empty, null)[0];
             Func<int, int, bool> red = (x0, y0) =>
@@ -78,7 +84,8 @@ namespace SnapShooter.Tests
                         if (result.GetPixel(x, y).G < 100) return true;
                 return false;
             };
-            Assert.True(red(0, 0));
+            Assert.True(red(0, 60));
+            Assert.False(red(0, 0));
             Assert.False(red(200, 60));
         }
 

@@ -42,31 +42,47 @@ namespace SnapShooter.Tests
             return (List<T>)fresh.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fresh);
         }
 
-        /// <summary>runs the plugin as the capture queue does (mode Normal) on one image tagged "shot"</summary>
+        /// <summary>runs the plugin as the capture queue does (mode Normal) on the two images of a two-screen capture, tagged "shot" and "shot 2"</summary>
         static void runQueued(SnapShooterPlugin plugin, string field, object list)
         {
             give(plugin, field, list);
-            Bitmap image = new Bitmap(4, 4);
-            image.Tag = "shot";
-            plugin.run(new PluginData(null, null, new Bitmap[] { image }, 80, "shot", null, PluginData.CaptureMethod.Screen,
-                PluginData.CaptureMode.Normal, PluginData.Format.Png, image.Size, 0, 0, 0, 0, 0));
+            Bitmap[] images = { new Bitmap(4, 4), new Bitmap(4, 4) };
+            images[0].Tag = "shot";
+            images[1].Tag = "shot 2";
+            plugin.run(new PluginData(null, null, images, 80, "shot", null, PluginData.CaptureMethod.Screen,
+                PluginData.CaptureMode.Normal, PluginData.Format.Png, images[0].Size, 0, 0, 0, 0, 0));
         }
 
-        /// <summary>a stand-in server on 127.0.0.1 that holds one conversation and returns what it received</summary>
-        static Task<string> serve(out int port, Func<StreamReader, StreamWriter, string> talk)
+        /// <summary>
+        /// a stand-in server on 127.0.0.1 that holds one conversation after another until the
+        /// listener is stopped, and returns what it received
+        /// </summary>
+        static Task<string> serve(out TcpListener listener, Func<StreamReader, StreamWriter, string> talk)
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            TcpListener server = listener = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
             return Task.Run(() =>
             {
-                using (TcpClient client = listener.AcceptTcpClient())
+                string received = "";
+                try
                 {
-                    listener.Stop();
-                    Stream s = client.GetStream();
-                    return talk(new StreamReader(s, latin1), new StreamWriter(s, latin1) { AutoFlush = true, NewLine = "\r\n" });
+                    while (true)
+                        using (TcpClient client = server.AcceptTcpClient())
+                        {
+                            Stream s = client.GetStream();
+                            received += talk(new StreamReader(s, latin1), new StreamWriter(s, latin1) { AutoFlush = true, NewLine = "\r\n" });
+                        }
+                }
+                catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException)
+                {
+                    return received;
                 }
             });
+        }
+
+        static int port(TcpListener listener)
+        {
+            return ((IPEndPoint)listener.LocalEndpoint).Port;
         }
 
         static Email.EmailPreset mailPreset(int port)
@@ -114,10 +130,10 @@ namespace SnapShooter.Tests
         }
 
         [Fact]
-        public async Task EmailMailsTheImageAsAttachmentToTheSelectedPreset()
+        public async Task EmailMailsEachImageAsAttachmentToTheSelectedPreset()
         {
-            int port;
-            Task<string> sink = serve(out port, (r, w) =>
+            TcpListener listener;
+            Task<string> sink = serve(out listener, (r, w) =>
             {
                 string line, mail = "";
                 w.WriteLine("220 sink");
@@ -133,20 +149,22 @@ namespace SnapShooter.Tests
                 }
                 return mail;
             });
-            Email.EmailPreset preset = mailPreset(port);
+            Email.EmailPreset preset = mailPreset(port(listener));
             preset.credentials = new NetworkCredential();
             runQueued(new Email.Email(), "presets", new List<Email.EmailPreset> { preset });
+            listener.Stop();
             string received = await sink;
             Assert.Contains("Subject: Capture shot", received);
             Assert.Matches("(?i)content-type: image/png; name=\"?shot.png", received);
+            Assert.Matches("(?i)content-type: image/png; name=\"?shot 2.png", received);
             Assert.Contains("iVBORw0KGgo", received); // the base64 of the PNG signature
         }
 
         [Fact]
-        public async Task UploadPostsTheImageAsMultipartForm()
+        public async Task UploadPostsEachImageAsMultipartFormToThePresetsPort()
         {
-            int port;
-            Task<string> server = serve(out port, (r, w) =>
+            TcpListener listener;
+            Task<string> server = serve(out listener, (r, w) =>
             {
                 string line, head = "";
                 while ((line = r.ReadLine()) != "")
@@ -158,19 +176,21 @@ namespace SnapShooter.Tests
                 return head + new string(body);
             });
             runQueued(new Upload.Upload(), "presets",
-                new List<Upload.UploadPreset> { uploadPreset("http://127.0.0.1:" + port + "/up", Upload.UploadPreset.ServerType.Http, port) });
+                new List<Upload.UploadPreset> { uploadPreset("http://127.0.0.1/up", Upload.UploadPreset.ServerType.Http, port(listener)) });
+            listener.Stop();
             string received = await server;
             Assert.StartsWith("POST /up ", received);
             Assert.Contains("Content-Disposition: form-data; name=\"file\"; filename=\"shot.png\"\r\nContent-Type: image/png\r\n\r\n\x89PNG", received);
+            Assert.Contains("Content-Disposition: form-data; name=\"file\"; filename=\"shot 2.png\"\r\nContent-Type: image/png\r\n\r\n\x89PNG", received);
         }
 
         [Fact]
-        public async Task UploadStoresTheImageOverFtp()
+        public async Task UploadStoresEachImageOverFtp()
         {
-            int port;
-            Task<string> server = serve(out port, (r, w) =>
+            TcpListener listener;
+            Task<string> server = serve(out listener, (r, w) =>
             {
-                string line, stored = null;
+                string line, stored = "";
                 TcpListener data = null;
                 w.WriteLine("220 ftp");
                 while ((line = r.ReadLine()) != null && line != "QUIT")
@@ -187,7 +207,7 @@ namespace SnapShooter.Tests
                     {
                         w.WriteLine("150 ok");
                         using (TcpClient client = data.AcceptTcpClient())
-                            stored = line + "\n" + new StreamReader(client.GetStream(), latin1).ReadToEnd();
+                            stored += line + "\n" + new StreamReader(client.GetStream(), latin1).ReadToEnd();
                         w.WriteLine("226 stored");
                     }
                     else
@@ -197,12 +217,13 @@ namespace SnapShooter.Tests
                 return stored;
             });
             runQueued(new Upload.Upload(), "presets",
-                new List<Upload.UploadPreset> { uploadPreset("ftp://127.0.0.1/in", Upload.UploadPreset.ServerType.Ftp, port) });
-            Assert.Matches("^STOR /?in/shot.png\n\x89PNG", await server);
+                new List<Upload.UploadPreset> { uploadPreset("ftp://127.0.0.1/in", Upload.UploadPreset.ServerType.Ftp, port(listener)) });
+            listener.Stop();
+            Assert.Matches("^STOR /?in/shot.png\n\x89PNG(.|\n)*STOR /?in/shot 2.png\n\x89PNG", await server);
         }
 
         [Fact]
-        public void BeamWritesTheImageIntoTheSelectedDevicesFolder()
+        public void BeamWritesEachImageIntoTheSelectedDevicesFolder()
         {
             string devices = Path.Combine(Path.GetTempPath(), "beam-test-" + Guid.NewGuid());
             Directory.CreateDirectory(Path.Combine(devices, "00112233AABB"));
@@ -210,7 +231,8 @@ namespace SnapShooter.Tests
             Beam.BeamDevice device = new Beam.BeamDevice(new BluetoothAddress(0x00112233AABB));
             device.selected = true;
             runQueued(new Beam.Beam(), "devices", new List<Beam.BeamDevice> { device, new Beam.BeamDevice(new BluetoothAddress(5)) });
-            Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, File.ReadAllBytes(Path.Combine(devices, "00112233AABB", "shot.png")).Take(4));
+            foreach (string name in new[] { "shot.png", "shot 2.png" })
+                Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, File.ReadAllBytes(Path.Combine(devices, "00112233AABB", name)).Take(4));
             Directory.Delete(devices, true);
         }
     }

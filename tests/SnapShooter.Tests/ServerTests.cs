@@ -33,7 +33,7 @@ namespace SnapShooter.Tests
         }
 
         [Fact]
-        public void PluginListedOnTheServerInstallsIntoItsOwnPluginFolder()
+        public void AfterBothExtensionListsAPluginInstallsIntoItsOwnFolderAndTheUpdateCheckStillReachesTheServer()
         {
             TestHost.installPlugins("QualityControl");
             // the stand-in server: a static file server over the extensions' folder
@@ -51,6 +51,8 @@ namespace SnapShooter.Tests
             files["/" + AppStrings.AppServerPluginsURL + "/plugins.xml"] = Encoding.UTF8.GetBytes("<snapshooter><plugin name=\"Stamp\" guid=\"" + Guid.NewGuid() +
                 "\"><version>1.0.0</version><author>Test</author><description>Stamps</description><package>Stamp.zip</package><size>3</size></plugin></snapshooter>");
             files["/" + AppStrings.AppServerPluginsURL + "/Stamp.zip"] = package;
+            files["/" + AppStrings.AppServerLanguagesURL + "/languages.xml"] = Encoding.UTF8.GetBytes("<snapshooter><language name=\"German\"><author>Test</author><package>German.zip</package><size>3</size></language></snapshooter>");
+            files["/" + AppStrings.AppServerUpdateURL + "/updates.xml"] = Encoding.UTF8.GetBytes("<snapshooter></snapshooter>");
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             string uri = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port;
@@ -79,6 +81,9 @@ namespace SnapShooter.Tests
             {
                 TestHost.runMainForm(form =>
                 {
+                    TestHost.click(form, "linkRefreshLanguages_LinkClicked");
+                    Control languages = TestHost.field<Control>(form, "panelLanguageListView");
+                    waitFor(() => languages.Controls.Count == 1);
                     TestHost.click(form, "linkRefreshPlugins_LinkClicked");
                     Control list = TestHost.field<Control>(form, "panelPluginListView");
                     waitFor(() => list.Controls.Count == 1);
@@ -88,6 +93,9 @@ namespace SnapShooter.Tests
                     TestHost.click(form, "linkInstallPlugin_LinkClicked");
                     waitFor(() => item.isInstalled());
                     Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(installed));
+                    TestHost.click(form, "linkCheckUpdates_LinkClicked");
+                    Label status = TestHost.field<Label>(form, "labelUpdateStatus");
+                    waitFor(() => status.Text == "Application is up to date!");
                 });
             }
             finally

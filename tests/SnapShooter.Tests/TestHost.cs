@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using External;
 using SnapShooter_2007;
 using Settings = SnapShooter_2007.Properties.Settings;
@@ -40,17 +42,39 @@ namespace SnapShooter.Tests
         }
 
         /// <summary>
+        /// The form's thread takes the web clients' callbacks, as under Application.Run. Mono's
+        /// WindowsFormsSynchronizationContext sends them to the thread that first made one, which
+        /// is another test's thread when xunit moves on to a new one.
+        /// </summary>
+        class FormContext : SynchronizationContext
+        {
+            readonly Control form;
+
+            public FormContext(Control form)
+            {
+                this.form = form;
+            }
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                form.BeginInvoke(callback, state);
+            }
+        }
+
+        /// <summary>
         /// Runs the test on MainForm as Program shows it. MainForm_Load reads the saved settings, so
         /// they are saved first; afterwards the systems are shut down and the settings reset.
         /// </summary>
         public static void runMainForm(Action<MainForm> test)
         {
             Settings.Default.Save();
+            SynchronizationContext context = SynchronizationContext.Current;
             try
             {
                 using (MainForm form = new MainForm())
                 {
                     form.Show();
+                    SynchronizationContext.SetSynchronizationContext(new FormContext(form));
                     test(form);
                 }
             }
@@ -58,6 +82,7 @@ namespace SnapShooter.Tests
             {
                 SystemManager.deInitSystems();
                 Settings.Default.Reset();
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
 
