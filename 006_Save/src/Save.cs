@@ -67,9 +67,9 @@ namespace Save
                         saveFileDialog.FilterIndex = 5;
 
                     saveFileDialog.FileName = data.name;
-                    // Only the first image is saved. On Cancel nothing is written, yet the images
+                    // Only the first image is saved, in the format of the chosen file's extension;
+                    // a JPEG takes the image quality. On Cancel nothing is written, yet the images
                     // are still returned.
-                    // The chosen file's extension gives the format; a JPEG takes the image quality.
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         string extension = Path.GetExtension(saveFileDialog.FileName);
