@@ -197,6 +197,7 @@ namespace External
             // reset.
             for (int a = 0; a < pictureBoxes.Length; a++)
             {
+                pictureBoxes[a].Image?.Dispose();
                 pictureBoxes[a].Image = null;
                 pictureBoxes[a].BorderStyle = BorderStyle.None;
                 pictureBoxes[a].ContextMenuStrip = null;
@@ -211,6 +212,7 @@ namespace External
             images.Clear();
 
             index = 0;
+            fireScrollEvent();
         }
 
         private void fireScrollEvent()
@@ -222,7 +224,7 @@ namespace External
             // last image. Example: 4 boxes, 6 images and index 1 show images 1 to 4, so both are
             // true.
             ScrollArgs args = new ScrollArgs(index > 0, images.Count > numImagesVisible && index + (numImagesVisible - 1) < images.Count - 1); 
-            ScrollAvailable(this, args);
+            ScrollAvailable?.Invoke(this, args);
         }
 
         public void updateView()
@@ -235,7 +237,9 @@ namespace External
             {
                 for (int i = 0; i < numImagesVisible; i++)
                 {
-                    // Thumbnails are regenerated from the full images on every redraw.
+                    // Thumbnails are regenerated from the full images on every redraw; the old
+                    // one is disposed.
+                    pictureBoxes[i].Image?.Dispose();
                     pictureBoxes[i].Image = i < images.Count ? images[i].image.GetThumbnailImage(imageSize.Width, imageSize.Height, dummyCallback, new System.IntPtr()) : null;
                     if (pictureBoxes[i].Image == null)
                     {
@@ -274,7 +278,10 @@ namespace External
                 // The window moves one step back and every box is redrawn from its new image.
                 int imgIndex = index - 1;
                 for (int i = 0; i < numImagesVisible; i++)
+                {
+                    pictureBoxes[i].Image?.Dispose();
                     pictureBoxes[i].Image = i < images.Count ? pictureBoxes[i].Image = images[imgIndex++].image.GetThumbnailImage(imageSize.Width, imageSize.Height, dummyCallback, new System.IntPtr()) : null;
+                }
 
                 index--;
 
@@ -297,7 +304,10 @@ namespace External
             {
                 int imgIndex = index + 1;
                 for (int i = 0; i < numImagesVisible; i++)
+                {
+                    pictureBoxes[i].Image?.Dispose();
                     pictureBoxes[i].Image = i < images.Count ? pictureBoxes[i].Image = images[imgIndex++].image.GetThumbnailImage(imageSize.Width, imageSize.Height, dummyCallback, new System.IntPtr()) : null;
+                }
 
                 index++;
 
@@ -326,11 +336,11 @@ namespace External
                         {
                             pictureBoxes[i].BorderStyle = BorderStyle.FixedSingle;
                             // An empty box reports null instead of an image.
-                            PictureClicked(this, (index+i < images.Count) ? images[index + i] : null);
+                            PictureClicked?.Invoke(this, (index+i < images.Count) ? images[index + i] : null);
                         }
                         else
                         {
-                            PictureClicked(this, null);
+                            PictureClicked?.Invoke(this, null);
                         }
                     }
                     else
@@ -357,7 +367,7 @@ namespace External
                         break;
 
                     // Raised before remove so handlers receive the image before it is disposed.
-                    PictureRemoved(this, images[index + i]);
+                    PictureRemoved?.Invoke(this, images[index + i]);
                     remove(index + i);
                     return;
                 }

@@ -101,14 +101,21 @@ namespace External
 
         public static void unLoad()
         {
-            // Each plugin is saved and then exited. An exception stops the remaining plugins from
-            // being processed and leaves the list uncleared.
+            // Each plugin is saved and then exited. A plugin's exception is logged, and the
+            // remaining plugins are still processed and the list cleared.
             try
             {
                 foreach (SnapShooterPlugin plugin in plugins)
                 {
-                    plugin.internalSave();
-                    plugin.exit();
+                    try
+                    {
+                        plugin.internalSave();
+                        plugin.exit();
+                    }
+                    catch (Exception e)
+                    {
+                        SystemManager.writeLog("Plugin \"" + plugin.getName() + "\" failed to unload: " + e.Message);
+                    }
                 }
                 plugins.Clear();
             }

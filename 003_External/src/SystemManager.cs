@@ -328,7 +328,7 @@ namespace External {
 			if (captureProperties.captureMode == CaptureMode.Automatic) {
 				try {
 					Bitmap[] images = { (Bitmap)Clipboard.GetImage() };
-					imageQueue.Enqueue(images);
+					lock (imageQueue) imageQueue.Enqueue(images);
 					setStatusText(1, "(" + imageQueue.Count + " " + (imageQueue.Count == 1 ? getString("image") : getString("images")) + " " + getString("in queue") + ")");
 				} catch (Exception e) {
 					catchError(e);
@@ -391,7 +391,7 @@ namespace External {
 
 						Bitmap[] images = GraphicsManager.capture(captureProperties);
 
-						imageQueue.Enqueue(images);
+						lock (imageQueue) imageQueue.Enqueue(images);
 						setStatusText(1, "(" + imageQueue.Count + " " + (imageQueue.Count == 1 ? getString("image") : getString("images")) + " " + getString("in queue") + ")");
 
 					} catch (Exception exc) {
@@ -414,8 +414,10 @@ namespace External {
 					while (!isSuspended() && imageQueue.Count > 0) {
 						ImageProcesser processer = new ImageProcesser(process);
 						// Queue<T> is not thread-safe; the timer, hotkey and clipboard paths
-						// enqueue on other threads while this dequeues.
-						processer((Bitmap[])imageQueue.Dequeue());
+						// enqueue on other threads while this dequeues, so both take its lock.
+						Bitmap[] images;
+						lock (imageQueue) images = (Bitmap[])imageQueue.Dequeue();
+						processer(images);
 						setStatusText(1, "(" + imageQueue.Count + " " + (imageQueue.Count == 1 ? getString("image") : getString("images")) + " " + getString("in queue") + ")");
 					}
 			
@@ -446,7 +448,7 @@ namespace External {
                 Bitmap[] images = GraphicsManager.capture(captureProperties);
                 // Unlike the hotkey and clipboard paths, timer captures do not update the queue
                 // status text.
-                imageQueue.Enqueue(images);
+                lock (imageQueue) imageQueue.Enqueue(images);
             } catch (Exception exc) {
                 catchError(exc);
             }
@@ -459,9 +461,13 @@ namespace External {
 		/// </summary>
 		public static void process(Bitmap[] images) {
 
-			// With no plugins the images are returned without being disposed, since the cleanup
-			// block below is never reached.
-			if (images == null || images.Length == 0 || PluginManager.getNumPlugins() == 0) return;
+			if (images == null || images.Length == 0) return;
+			// With no plugins the images are disposed here, since the cleanup block below is never
+			// reached.
+			if (PluginManager.getNumPlugins() == 0) {
+				foreach (Bitmap image in images) image.Dispose();
+				return;
+			}
 
             // Each captured image advances the counters once, before the plugins name it
             foreach (Bitmap image in images) updateCounters(counters);
@@ -484,11 +490,12 @@ namespace External {
                     // Iterate through images to be processed
                     for (int i = 0; i < images.Length; i++) {
 
-                        // Get the number of images in the folder
-                        foreach (string format in Enum.GetNames(typeof(Format))) {
+                        // Get the number of images in the folder, once for the set
+                        if (i == 0) foreach (string format in Enum.GetNames(typeof(Format))) {
 
                             // Only files matching a Format extension in the capture path count.
-                            // E.g. 3 png and 2 jpg files make 5, and the first image gets 6.
+                            // E.g. 3 png and 2 jpg files make 5, the first image gets 6 and the
+                            // second 7.
                             counters["#p"] = (int)counters["#p"] + Directory.GetFiles(captureProperties.path, "*." + format.ToLower()).Length;
                         }
 
@@ -675,7 +682,8 @@ namespace External {
 
                         // Each pass replaces the first remaining {...} match, in the same order as
                         // the matches were found.
-                        fileName = regex.Replace(fileName, section, 1); 
+                        // "$" is escaped, so a title or user name is never read as a substitution.
+                        fileName = regex.Replace(fileName, section.Replace("$", "$$"), 1); 
                     }
                 }
 

@@ -21,8 +21,11 @@ namespace SnapShooter_2007
 
 		private void linkOK_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			// Box text must parse as an int here.
-			timeout = int.Parse(textTimeout.Text);
+			// Box text that is no int is refused, and the dialog stays open.
+			int value;
+			if (!int.TryParse(textTimeout.Text, out value))
+				return;
+			timeout = value;
 			DialogResult = DialogResult.OK;
 			Close();
 		}

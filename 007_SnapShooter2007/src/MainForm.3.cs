@@ -324,7 +324,10 @@ namespace SnapShooter_2007
 				this.panelLanguageListView.Update();
 
 				// In case it was enabled
-				this.linkInstallPlugin.Enabled = false;
+				if (((ExtensionListViewItem)(e.UserState)).getType() == ExtensionType.Plugin)
+					this.linkInstallPlugin.Enabled = false;
+				else
+					this.linkInstallLanguage.Enabled = false;
 
 				SystemManager.writeLog("(Extensions) File downloaded and installed: " + ((ExtensionListViewItem)(e.UserState)).getPackage());
 			}
@@ -334,7 +337,10 @@ namespace SnapShooter_2007
 				SystemManager.writeLog("(Extensions) Error decompressing archive");
 				SystemManager.catchError(err, true);
 
-				this.linkInstallPlugin.Enabled = true;
+				if (((ExtensionListViewItem)(e.UserState)).getType() == ExtensionType.Plugin)
+					this.linkInstallPlugin.Enabled = true;
+				else
+					this.linkInstallLanguage.Enabled = true;
 			}
 			finally
 			{
@@ -591,8 +597,10 @@ namespace SnapShooter_2007
                 AlertBox.show(this, getString("Failed to send e-mail, please try again later."), MessageBoxIcon.Error, MessageBoxButtons.OK);
             }
 
-            if (e.UserState != null && e.UserState.ToString() == "bugreport")
+            // The bug report's mail is its own state; it lets go of the attached logs here
+            if (e.UserState is MailMessage)
             {
+                ((MailMessage)e.UserState).Dispose();
                 this.progressBug.Visible             = false;
                 this.linkReportBugSend.Text          = "Send!";
             }
@@ -646,8 +654,8 @@ namespace SnapShooter_2007
                     "\n\nSubmitted by:\n" +
                     this.textReportBugSubmitter.Text;
 
-                mail.BodyEncoding = System.Text.Encoding.ASCII;
-                mail.SubjectEncoding = System.Text.Encoding.ASCII;
+                mail.BodyEncoding = System.Text.Encoding.UTF8;
+                mail.SubjectEncoding = System.Text.Encoding.UTF8;
 
                 // add the log file
                 if (this.checkReportBugSendInfo.Checked)
@@ -675,7 +683,7 @@ namespace SnapShooter_2007
                 // send mail async
                 this.linkReportBugSend.Text = "Cancel";
                 this.progressBug.Visible = true;
-                this.smtpClient.SendAsync(mail, "bugreport");
+                this.smtpClient.SendAsync(mail, mail);
             }
             catch (Exception err)
             {

@@ -58,7 +58,7 @@ namespace SnapShooter_2007
 					Bitmap[] retBitmaps = pl.run(pd);
 					if (retBitmaps == null || retBitmaps[0] == null)
 					{
-						bitmaps[0].Dispose();
+						// The item keeps its shown image
 						bitmaps = null;
 					}
 					else
@@ -275,7 +275,8 @@ namespace SnapShooter_2007
 				Bitmap[] retBitmaps = pl.run(pd);
 				if (retBitmaps == null || retBitmaps[0] == null)
 				{
-					bitmaps[0].Dispose();
+					// The item keeps its shown image; an unedited one stays unedited
+					if (ido.edited == ido.image) ido.edited = null;
 					bitmaps = null;
 				}
 				else
