@@ -54,12 +54,18 @@ namespace SnapShooter.Tests
             Directory.Delete(dir, true);
         }
 
-        /// <summary>Loads the plugins with only Save enabled, starts the systems and presses the hotkey.</summary>
-        private static void start()
+        /// <summary>Loads the plugins with only Save enabled.</summary>
+        private static void loadSaveOnly()
         {
             PluginManager.loadPlugins(Path.Combine(TestHost.AppDir, "plugins"));
             foreach (SnapShooterPlugin plugin in PluginManager.getPlugins())
                 plugin.setEnabled(plugin.GetType().Name == "Save");
+        }
+
+        /// <summary>Loads the plugins with only Save enabled, starts the systems and presses the hotkey.</summary>
+        private static void start()
+        {
+            loadSaveOnly();
             Assert.True(SystemManager.initSystems());
             SystemManager.suspend(false);
             SystemManager.hook_KeyboardEvent(KeyEvent.WM_KEYUP, (VirtualKey)(int)Hotkey.F9);
@@ -106,6 +112,19 @@ namespace SnapShooter.Tests
 
             Assert.True(captured >= 3);
             Assert.Equal(stopped, Directory.GetFiles(dir).Length);
+        }
+
+        [Fact]
+        public void EachImageOfASetTakesTheNextPictureNumber()
+        {
+            File.WriteAllText(Path.Combine(dir, "old.png"), "");
+            SystemManager.setCaptureProperty(CaptureProperty.Name, "{#p}", null);
+            loadSaveOnly();
+            SystemManager.process(new Bitmap[] { new Bitmap(4, 4), new Bitmap(4, 4) });
+
+            string[] names = Array.ConvertAll(Directory.GetFiles(dir), Path.GetFileName);
+            Array.Sort(names, StringComparer.Ordinal);
+            Assert.Equal(new[] { "2.png", "3.png", "old.png" }, names);
         }
 
         [Fact]

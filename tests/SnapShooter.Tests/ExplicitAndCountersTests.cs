@@ -47,6 +47,33 @@ namespace SnapShooter.Tests
         }
 
         [Fact]
+        public void APluginOrResizeThatGivesNoImageBackLeavesThePreviewImage()
+        {
+            Settings.Default.radioCaptureNormal_Checked = false;
+            Settings.Default.radioCaptureExplicit_Checked = true;
+            TestHost.runMainForm(form =>
+            {
+                SystemManager.hook_KeyboardEvent(KeyEvent.WM_KEYUP, (VirtualKey)(int)Hotkey.PrintScreen);
+                PropertyGrid grid = TestHost.field<PropertyGrid>(form, "propParameters");
+                ImageDataObject shown = (ImageDataObject)grid.SelectedObject;
+                Size size = shown.image.Size;
+
+                NullPlugin none = new NullPlugin();
+                PluginManager.getPlugins().Insert(0, none);
+                PluginToolStripMenuItem item = new PluginToolStripMenuItem(none.getName(), none.getGuid());
+                TestHost.field<ContextMenuStrip>(form, "menuPlugins").Items.Add(item);
+                typeof(MainForm).GetMethod("menuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { item, null });
+                Assert.Equal(size, shown.image.Size);
+
+                PluginManager.getPlugins().Insert(0, new NullQualityPlugin());
+                shown.size = new Size(10, 10);
+                typeof(MainForm).GetMethod("propParameters_PropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { grid, null });
+                Assert.Equal(size, shown.image.Size);
+                Assert.Null(shown.edited);
+            });
+        }
+
+        [Fact]
         public void CountersAdvancePerProcessedImageAndStartAgainInANewMonth()
         {
             Settings.Default.dateLastTime = DateTime.Now.AddMonths(-1);

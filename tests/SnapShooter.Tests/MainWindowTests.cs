@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using External;
 using SnapShooter_2007;
@@ -34,6 +35,25 @@ namespace SnapShooter.Tests
                 Settings.Default.Reload();
                 Assert.True(Settings.Default.radioJPG_Checked);
             });
+        }
+
+        [Fact]
+        public void TimeoutDialogRefusesTextThatIsNoNumber()
+        {
+            using (ChangeTimeoutForm dialog = new ChangeTimeoutForm(30))
+            {
+                TextBox box = (TextBox)typeof(ChangeTimeoutForm).GetField("textTimeout", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                MethodInfo ok = typeof(ChangeTimeoutForm).GetMethod("linkOK_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic);
+                box.Text = "";
+                ok.Invoke(dialog, new object[] { null, null });
+                Assert.Equal(30, dialog.timeout);
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+
+                box.Text = "45";
+                ok.Invoke(dialog, new object[] { null, null });
+                Assert.Equal(45, dialog.timeout);
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
         }
 
         [Fact]

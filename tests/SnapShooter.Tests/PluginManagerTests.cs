@@ -80,5 +80,20 @@ namespace SnapShooter.Tests
             PluginManager.loadPlugins(pluginDir);
             Assert.Equal(new List<string> { "Grayscale0", "Save1" }, loadedNames());
         }
+
+        [Fact]
+        public void UnloadSavesAndClearsEveryPluginWhenOneFails()
+        {
+            installPlugins("Grayscale", "Save");
+            PluginManager.loadPlugins(pluginDir);
+            PluginManager.getPlugins().Find(p => p.getName() == "Save").setPriority(0);
+            PluginManager.getPlugins().Find(p => p.getName() == "Grayscale").setPriority(1);
+            PluginManager.getPlugins().Insert(0, new FailingPlugin());
+            PluginManager.unLoad();
+            Assert.Equal(0, PluginManager.getNumPlugins());
+
+            PluginManager.loadPlugins(pluginDir);
+            Assert.Equal(new List<string> { "Save0", "Grayscale1" }, loadedNames());
+        }
     }
 }
