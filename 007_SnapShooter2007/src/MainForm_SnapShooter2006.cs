@@ -136,7 +136,8 @@ namespace SnapShooter_2007
 
 				if (ido.edited != null)
 				{
-					ido.edited.Dispose();
+					// A plugin may give back the original image itself, which stays
+					if (ido.edited != ido.image) ido.edited.Dispose();
 					ido.edited = null;
 					picPreview.Image = ido.image;
 				}

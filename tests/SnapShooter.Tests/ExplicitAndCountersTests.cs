@@ -46,8 +46,16 @@ namespace SnapShooter.Tests
             });
         }
 
+        private static void runFromMenu(MainForm form, SSPlugin.SnapShooterPlugin plugin)
+        {
+            PluginManager.getPlugins().Insert(0, plugin);
+            PluginToolStripMenuItem item = new PluginToolStripMenuItem(plugin.getName(), plugin.getGuid());
+            TestHost.field<ContextMenuStrip>(form, "menuPlugins").Items.Add(item);
+            typeof(MainForm).GetMethod("menuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { item, null });
+        }
+
         [Fact]
-        public void APluginOrResizeThatGivesNoImageBackLeavesThePreviewImage()
+        public void APluginOrResizeThatGivesNoImageBackOrUndoAfterAPluginLeavesThePreviewImage()
         {
             Settings.Default.radioCaptureNormal_Checked = false;
             Settings.Default.radioCaptureExplicit_Checked = true;
@@ -58,11 +66,7 @@ namespace SnapShooter.Tests
                 ImageDataObject shown = (ImageDataObject)grid.SelectedObject;
                 Size size = shown.image.Size;
 
-                NullPlugin none = new NullPlugin();
-                PluginManager.getPlugins().Insert(0, none);
-                PluginToolStripMenuItem item = new PluginToolStripMenuItem(none.getName(), none.getGuid());
-                TestHost.field<ContextMenuStrip>(form, "menuPlugins").Items.Add(item);
-                typeof(MainForm).GetMethod("menuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { item, null });
+                runFromMenu(form, new NullPlugin());
                 Assert.Equal(size, shown.image.Size);
 
                 PluginManager.getPlugins().Insert(0, new NullQualityPlugin());
@@ -70,6 +74,10 @@ namespace SnapShooter.Tests
                 typeof(MainForm).GetMethod("propParameters_PropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { grid, null });
                 Assert.Equal(size, shown.image.Size);
                 Assert.Null(shown.edited);
+
+                runFromMenu(form, new EchoPlugin());
+                TestHost.click(form, "picPreviewUndo_Click");
+                Assert.Equal(size, shown.image.Size);
             });
         }
 

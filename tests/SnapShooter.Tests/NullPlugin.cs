@@ -32,6 +32,18 @@ namespace SnapShooter.Tests
         public NullQualityPlugin() : base(typeof(NullQualityPlugin)) { }
     }
 
+    /// <summary>A plugin that gives back the images it was given, as Save, Email and Upload do.</summary>
+    [Guid("e2d8a6b4-1c3f-4b7a-9d05-6f4e3a2b1c08")]
+    public class EchoPlugin : NullPlugin
+    {
+        public EchoPlugin() : base(typeof(EchoPlugin)) { }
+
+        public override Bitmap[] run(PluginData data)
+        {
+            return data.images;
+        }
+    }
+
     /// <summary>A plugin whose exit throws.</summary>
     [Guid("9c4e2a71-3b6d-4f08-8e15-a27d5c0b9f34")]
     public class FailingPlugin : NullPlugin
