@@ -597,10 +597,11 @@ namespace SnapShooter_2007
                 AlertBox.show(this, getString("Failed to send e-mail, please try again later."), MessageBoxIcon.Error, MessageBoxButtons.OK);
             }
 
-            // The bug report's mail is its own state; it lets go of the attached logs here
+            // The bug report's mail is its own state; its attachments let go of the log files
+            // here (under Mono, disposing the message alone leaves them open)
             if (e.UserState is MailMessage)
             {
-                ((MailMessage)e.UserState).Dispose();
+                ((MailMessage)e.UserState).Attachments.Dispose();
                 this.progressBug.Visible             = false;
                 this.linkReportBugSend.Text          = "Send!";
             }
