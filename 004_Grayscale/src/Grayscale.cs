@@ -38,9 +38,10 @@ namespace Grayscale
                 }
                 for (int m = 0; m < data.images.Length; m++)
                 {
-                    // The copy keeps the source pixel format. Graphics.FromImage throws for
-                    // indexed formats, which the catch below turns into null.
-                    Bitmap image = new Bitmap(data.images[m].Width, data.images[m].Height, data.images[m].PixelFormat);
+                    // The copy keeps the source pixel format, except that an indexed image, which
+                    // Graphics.FromImage cannot draw on, becomes 32-bit ARGB.
+                    Bitmap image = new Bitmap(data.images[m].Width, data.images[m].Height,
+                        (data.images[m].PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : data.images[m].PixelFormat);
                     using (Graphics graphics = System.Drawing.Graphics.FromImage(image))
                     {
                         // GDI+ multiplies the color as a row vector, so column j sums row weights.
@@ -59,9 +60,11 @@ namespace Grayscale
                         numArray4[4] = 1f;
                         newColorMatrix[4] = numArray4;
                         ColorMatrix matrix = new ColorMatrix(newColorMatrix);
-                        ImageAttributes imageAttr = new ImageAttributes();
-                        imageAttr.SetColorMatrix(matrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
-                        graphics.DrawImage(data.images[m], new Rectangle(0, 0, image.Width, image.Height), 0, 0, data.images[m].Width, data.images[m].Height, GraphicsUnit.Pixel, imageAttr);
+                        using (ImageAttributes imageAttr = new ImageAttributes())
+                        {
+                            imageAttr.SetColorMatrix(matrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
+                            graphics.DrawImage(data.images[m], new Rectangle(0, 0, image.Width, image.Height), 0, 0, data.images[m].Width, data.images[m].Height, GraphicsUnit.Pixel, imageAttr);
+                        }
                         // This writes into the caller's array. If a later image fails, the earlier
                         // entries stay replaced even though null is returned.
                         data.images[m] = image;

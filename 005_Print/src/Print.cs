@@ -62,6 +62,7 @@ namespace Print
             {
                 cancel = true;
             }
+            dialog.Dispose();
         }
 
         public override void exit()
@@ -129,11 +130,12 @@ namespace Print
             Rectangle destRect = new Rectangle();
             destRect.X = 0;
             destRect.Y = 0;
-            // Width and height are clamped separately and the whole image is the source, so a
-            // larger image is scaled down rather than cropped; e.g. 3000x1000 on a page 850 wide
-            // and 1100 tall draws into 850x1000.
-            destRect.Width = (tempImages[num].Size.Width < e.PageSettings.Bounds.Width) ? tempImages[num].Width : e.PageSettings.Bounds.Width;
-            destRect.Height = (tempImages[num].Size.Height < e.PageSettings.Bounds.Height) ? tempImages[num].Height : e.PageSettings.Bounds.Height;
+            // A larger image is scaled down by one factor for both sides, so it keeps its shape
+            // rather than being cropped; e.g. 3000x1000 on a page 850 wide and 1100 tall draws
+            // into 850x283.
+            float scale = Math.Min(1f, Math.Min((float)e.PageSettings.Bounds.Width / tempImages[num].Width, (float)e.PageSettings.Bounds.Height / tempImages[num].Height));
+            destRect.Width = (int)(tempImages[num].Width * scale);
+            destRect.Height = (int)(tempImages[num].Height * scale);
 
             e.Graphics.DrawImage(tempImages[num], destRect, srcRect, GraphicsUnit.Pixel);
 

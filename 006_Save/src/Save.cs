@@ -145,9 +145,8 @@ namespace Save
             }
             catch (Exception)
             {
-                // Any failure in building or probing the name gives null, which run passes
-                // straight on to Bitmap.Save.
-                return null;
+                // A failure in building or probing the name reaches run's caller as it is.
+                throw;
             }
         }
     }

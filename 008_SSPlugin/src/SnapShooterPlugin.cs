@@ -131,8 +131,10 @@ namespace SSPlugin
 			}
 			catch (Exception e)
 			{
-				// Any load failure, including a malformed file, rewrites plugins.xml from scratch
-				// with only this plugin and this one setting.
+				// Only a missing plugins.xml is written from scratch, with only this plugin and this
+				// one setting; a file that exists but fails to load keeps the other plugins' settings.
+				if (File.Exists(path + "\\plugins.xml"))
+					return;
 				Directory.CreateDirectory(path);
 				XmlTextWriter w = new XmlTextWriter(
 					path + "\\plugins.xml", null);
@@ -212,26 +214,34 @@ namespace SSPlugin
 			}
 			catch (Exception e)
 			{
+				if (File.Exists(path + "\\plugins.xml"))
+					return;
 				Directory.CreateDirectory(path);
 				XmlTextWriter w = new XmlTextWriter(
 					path + "\\plugins.xml", null);
-				w.Formatting = Formatting.Indented;
-				w.WriteStartDocument();
-				w.WriteStartElement("snapshooter");
-				w.WriteStartElement("plugin");
-				w.WriteAttributeString("name", getName());
-				w.WriteAttributeString("version", getVersion().ToString(3));
-				w.WriteAttributeString("guid", getGuid().ToString());
-				w.WriteStartElement(parent);
-				// Keys are cast to string and values written with ToString, so a non-string key or
-				// a null value throws.
-				foreach (string key in entries.Keys)
-					w.WriteElementString(key, entries[key].ToString());
-				w.WriteEndElement();
-				w.WriteEndElement();
-				w.WriteEndElement();
-				w.WriteEndDocument();
-				w.Close();
+				try
+				{
+					w.Formatting = Formatting.Indented;
+					w.WriteStartDocument();
+					w.WriteStartElement("snapshooter");
+					w.WriteStartElement("plugin");
+					w.WriteAttributeString("name", getName());
+					w.WriteAttributeString("version", getVersion().ToString(3));
+					w.WriteAttributeString("guid", getGuid().ToString());
+					w.WriteStartElement(parent);
+					// Keys are cast to string and values written with ToString, so a non-string key or
+					// a null value throws; the writer is closed all the same.
+					foreach (string key in entries.Keys)
+						w.WriteElementString(key, entries[key].ToString());
+					w.WriteEndElement();
+					w.WriteEndElement();
+					w.WriteEndElement();
+					w.WriteEndDocument();
+				}
+				finally
+				{
+					w.Close();
+				}
 				return;
 			}
 			

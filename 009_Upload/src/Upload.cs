@@ -148,6 +148,7 @@ namespace Upload {
 
 					// The dialog may add, edit or remove presets, so its list replaces ours.
 					this.presets = f.Presets;
+					f.Dispose();
 						
 					return data.images;
 
@@ -195,6 +196,7 @@ namespace Upload {
 			f.ShowDialog();
 
 			this.presets = f.Presets;
+			f.Dispose();
         }
 	}
 }

@@ -419,8 +419,8 @@ namespace Upload
                 formdata += "\r\n";
                 
                 byte[] forminfo = System.Text.Encoding.UTF8.GetBytes(formdata);
-                // Bytes sent after the image data.
-                byte[] boundaryinfo = System.Text.Encoding.ASCII.GetBytes("\r\n--" + boundary + "\r\n");
+                // Bytes sent after the image data: the closing delimiter that ends the body.
+                byte[] boundaryinfo = System.Text.Encoding.ASCII.GetBytes("\r\n--" + boundary + "--\r\n");
 
                 MemoryStream ms = new MemoryStream();
                 System.Drawing.Imaging.EncoderParameters pars;
@@ -434,7 +434,7 @@ namespace Upload
                     pars.Dispose();
                 // Must equal the exact bytes written below, and must be set before
                 // GetRequestStream. For example, a 150-byte header, a 40,000-byte image and a
-                // 31-byte trailer give 40,181. The trailer is always the boundary length plus 6.
+                // 33-byte trailer give 40,183. The trailer is always the boundary length plus 8.
                 request.ContentLength = forminfo.Length + ms.Length + boundaryinfo.Length;
                 Stream requestStream = request.GetRequestStream();
                 requestStream.Write(forminfo, 0, forminfo.Length);
@@ -494,8 +494,9 @@ namespace Upload
             {
                 UriBuilder TempUri = new UriBuilder("ftp", preset.uri.Host, preset.port, preset.uri.AbsolutePath);
                 string fileExt = Path.GetExtension(image.Tag.ToString().ToLower());
-                // The whole Tag string is appended as the remote file name.
-                if(!preset.uri.IsFile)
+                // A URI path without an extension names a folder, and the whole Tag string is
+                // appended as the remote file name; one with an extension names the file itself.
+                if(!Path.HasExtension(preset.uri.AbsolutePath))
                     TempUri.Path += "/" + image.Tag.ToString();
                 else
                     fileExt = Path.GetExtension(TempUri.Path).ToLower();

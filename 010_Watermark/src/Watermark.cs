@@ -82,6 +82,7 @@ namespace Watermark
                 WatermarkForm f = new WatermarkForm(settings, data.images[0]);
                 f.ShowDialog();
                 data.images[0] = (Bitmap)f.Image;
+                f.Dispose();
             }
             else
             {
@@ -103,6 +104,7 @@ namespace Watermark
             // sample picture.
             WatermarkForm f = new WatermarkForm(settings, null);
             f.ShowDialog();
+            f.Dispose();
         }
     }
 

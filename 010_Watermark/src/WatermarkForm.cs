@@ -74,9 +74,9 @@ namespace Watermark
 
         private void pictureChanged(object sender, PropertyValueChangedEventArgs e)
         {
-            // The prefix match also catches ImageSize, ImageOpacity and ImagePosition. Editing any
-            // of them resets ImageSize to the image's size, or to 32x32 when there is none.
-            if (e.ChangedItem.Label.StartsWith("Image", StringComparison.Ordinal))
+            // Only choosing another image resets ImageSize to the image's size, or to 32x32 when
+            // there is none; editing ImageSize, ImageOpacity or ImagePosition keeps the size.
+            if (e.ChangedItem.Label == "Image")
             {
                 WatermarkSettings settings = (WatermarkSettings) ((PropertyGrid)sender).SelectedObject;
                 settings.ImageSize = settings.Image!=null ? settings.Image.Size : new Size(32, 32);

@@ -27,7 +27,7 @@ namespace Watermark
         /// <summary>
         /// Class that holds all the preferences entered by the user for the watermark.
         /// </summary>
-        public WatermarkSettings(string text, int textOpacity, bool shadow ,
+        public WatermarkSettings(string text, int textOpacity, int imageOpacity, bool shadow ,
             Bitmap image, Size imageSize, Font font, Color color ,Color shadowColor,
             ContentAlignment textPosition, ContentAlignment imagePosition )
         {
