@@ -1,7 +1,10 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using External;
 using SSPlugin;
 using Xunit;
@@ -87,6 +90,48 @@ namespace SnapShooter.Tests
             Assert.True(red(0, 60));
             Assert.False(red(0, 0));
             Assert.False(red(200, 60));
+        }
+
+        [Fact]
+        public void WatermarkSettingsBuiltWithAllValuesStampTheImageAtItsOpacity()
+        {
+            SnapShooterPlugin watermark = load("Watermark");
+            Type type = watermark.GetType().Assembly.GetType("Watermark.WatermarkSettings");
+            object settings = Activator.CreateInstance(type, "", 0, 255, false, filled(Color.Red), new Size(10, 10),
+                new Font(FontFamily.GenericSerif, 16), Color.White, Color.Black, ContentAlignment.TopLeft, ContentAlignment.TopLeft);
+            watermark.GetType().GetField("settings", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(watermark, settings);
+            Bitmap result = queue(watermark, filled(Color.White), PluginData.Format.Png, Size.Empty, null)[0];
+            Assert.Equal(Color.Red.ToArgb(), result.GetPixel(5, 5).ToArgb());
+        }
+
+        /// <summary>the grid's item for an edited property, as the property grid hands it to its PropertyValueChanged handler</summary>
+        class Edited : GridItem
+        {
+            readonly string label;
+            public Edited(string label) { this.label = label; }
+            public override string Label { get { return label; } }
+            public override GridItemCollection GridItems { get { return null; } }
+            public override GridItemType GridItemType { get { return GridItemType.Property; } }
+            public override GridItem Parent { get { return null; } }
+            public override PropertyDescriptor PropertyDescriptor { get { return null; } }
+            public override object Value { get { return null; } }
+            public override bool Select() { return false; }
+        }
+
+        [Fact]
+        public void WatermarkDialogKeepsTheImageSizeChosenInTheGrid()
+        {
+            Assembly plugin = load("Watermark").GetType().Assembly;
+            object settings = Activator.CreateInstance(plugin.GetType("Watermark.WatermarkSettings"));
+            settings.GetType().GetProperty("Image").SetValue(settings, filled(Color.Red));
+            using (Form form = (Form)Activator.CreateInstance(plugin.GetType("Watermark.WatermarkForm"), settings, filled(Color.White)))
+            {
+                PropertyGrid grid = form.Controls.Find("propertyGrid", true).OfType<PropertyGrid>().First();
+                settings.GetType().GetProperty("ImageSize").SetValue(settings, new Size(20, 10));
+                form.GetType().GetMethod("pictureChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { grid, new PropertyValueChangedEventArgs(new Edited("ImageSize"), new Size(300, 100)) });
+                Assert.Equal(new Size(20, 10), settings.GetType().GetProperty("ImageSize").GetValue(settings));
+            }
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -182,10 +183,14 @@ namespace SnapShooter.Tests
             Assert.StartsWith("POST /up ", received);
             Assert.Contains("Content-Disposition: form-data; name=\"file\"; filename=\"shot.png\"\r\nContent-Type: image/png\r\n\r\n\x89PNG", received);
             Assert.Contains("Content-Disposition: form-data; name=\"file\"; filename=\"shot 2.png\"\r\nContent-Type: image/png\r\n\r\n\x89PNG", received);
+            // each of the two bodies ends with the closing delimiter of its own boundary
+            Assert.Equal(2, Regex.Matches(received, @"boundary=(\S+)\n(?:.|\n)*?\r\n--\1--\r\n").Count);
         }
 
-        [Fact]
-        public async Task UploadStoresEachImageOverFtp()
+        [Theory]
+        [InlineData("ftp://127.0.0.1/in", "^STOR /?in/shot.png\n\x89PNG(.|\n)*STOR /?in/shot 2.png\n\x89PNG")]
+        [InlineData("ftp://127.0.0.1/in/pic.bmp", "^STOR /?in/pic.bmp\nBM")]
+        public async Task UploadStoresEachImageOverFtpInTheFolderOrAsTheFileTheUriNames(string uri, string stored)
         {
             TcpListener listener;
             Task<string> server = serve(out listener, (r, w) =>
@@ -217,9 +222,32 @@ namespace SnapShooter.Tests
                 return stored;
             });
             runQueued(new Upload.Upload(), "presets",
-                new List<Upload.UploadPreset> { uploadPreset("ftp://127.0.0.1/in", Upload.UploadPreset.ServerType.Ftp, port(listener)) });
+                new List<Upload.UploadPreset> { uploadPreset(uri, Upload.UploadPreset.ServerType.Ftp, port(listener)) });
             listener.Stop();
-            Assert.Matches("^STOR /?in/shot.png\n\x89PNG(.|\n)*STOR /?in/shot 2.png\n\x89PNG", await server);
+            Assert.Matches(stored, await server);
+        }
+
+        [Fact]
+        public void SettingsWrittenOverAPluginsXmlThatFailsToLoadLeaveItsContent()
+        {
+            string file = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "plugins", "plugins.xml");
+            string kept = File.Exists(file) ? File.ReadAllText(file) : null;
+            string broken = "<snapshooter><plugin name=\"Other\" guid=\"" + Guid.NewGuid() + "\"><_enabled>True</_enabled></plugin>";
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllText(file, broken);
+                new Upload.Upload().writeSetting("numPresets", "1");
+                new Upload.Upload().writeSetting("preset0", new ListDictionary { { "name", "local" } });
+                Assert.Equal(broken, File.ReadAllText(file));
+            }
+            finally
+            {
+                if (kept != null)
+                    File.WriteAllText(file, kept);
+                else
+                    File.Delete(file);
+            }
         }
 
         [Fact]
