@@ -1,7 +1,12 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Net.Mail;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using External;
 using SnapShooter_2007;
@@ -35,6 +40,40 @@ namespace SnapShooter.Tests
                 Settings.Default.Reload();
                 Assert.True(Settings.Default.radioJPG_Checked);
             });
+        }
+
+        [Fact]
+        public async Task ABugReportWithTheLogCanBeSentAgain()
+        {
+            TcpListener listener;
+            Task<string> sink = SendPluginsTests.serve(out listener, SendPluginsTests.smtp);
+            TestHost.installPlugins("QualityControl");
+            Settings.Default.Reset();
+            TestHost.runMainForm(form =>
+            {
+                SmtpClient client = TestHost.field<SmtpClient>(form, "smtpClient");
+                client.Host = "127.0.0.1";
+                client.Port = SendPluginsTests.port(listener);
+                TestHost.field<TextBox>(form, "textBugName").Text = "Wrong size";
+                TestHost.field<TextBox>(form, "textBugSymptoms").Text = "The size of the image does not change";
+                TestHost.field<CheckBox>(form, "checkReportBugSendInfo").Checked = true;
+                LinkLabel send = TestHost.field<LinkLabel>(form, "linkReportBugSend");
+                // the alert that tells how the sending went is closed as soon as it shows
+                Timer closer = new Timer { Interval = 100 };
+                closer.Tick += (s, e) => Array.ForEach(Application.OpenForms.OfType<AlertBoxForm>().ToArray(), alert => alert.Close());
+                closer.Start();
+                for (int i = 0; i < 2; i++)
+                {
+                    TestHost.click(form, "linkReportBugSend_LinkClicked");
+                    for (DateTime end = DateTime.Now.AddSeconds(10); send.Text != "Send!" && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                        Application.DoEvents();
+                }
+                closer.Dispose();
+            });
+            listener.Stop();
+            string received = await sink;
+
+            Assert.Equal(2, Regex.Matches(received, "filename=trace.log.temp").Count);
         }
 
         [Fact]

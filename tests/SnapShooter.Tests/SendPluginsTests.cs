@@ -58,7 +58,7 @@ namespace SnapShooter.Tests
         /// a stand-in server on 127.0.0.1 that holds one conversation after another until the
         /// listener is stopped, and returns what it received
         /// </summary>
-        static Task<string> serve(out TcpListener listener, Func<StreamReader, StreamWriter, string> talk)
+        internal static Task<string> serve(out TcpListener listener, Func<StreamReader, StreamWriter, string> talk)
         {
             TcpListener server = listener = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
@@ -81,9 +81,27 @@ namespace SnapShooter.Tests
             });
         }
 
-        static int port(TcpListener listener)
+        internal static int port(TcpListener listener)
         {
             return ((IPEndPoint)listener.LocalEndpoint).Port;
+        }
+
+        /// <summary>a mail sink's side of one SMTP conversation: the mails' DATA, lines joined by \n</summary>
+        internal static string smtp(StreamReader r, StreamWriter w)
+        {
+            string line, mail = "";
+            w.WriteLine("220 sink");
+            while ((line = r.ReadLine()) != null && line != "QUIT")
+            {
+                if (line == "DATA")
+                {
+                    w.WriteLine("354 go on");
+                    while ((line = r.ReadLine()) != ".")
+                        mail += line + "\n";
+                }
+                w.WriteLine("250 ok");
+            }
+            return mail;
         }
 
         static Email.EmailPreset mailPreset(int port)
@@ -134,22 +152,7 @@ namespace SnapShooter.Tests
         public async Task EmailMailsEachImageAsAttachmentToTheSelectedPreset()
         {
             TcpListener listener;
-            Task<string> sink = serve(out listener, (r, w) =>
-            {
-                string line, mail = "";
-                w.WriteLine("220 sink");
-                while ((line = r.ReadLine()) != null && line != "QUIT")
-                {
-                    if (line == "DATA")
-                    {
-                        w.WriteLine("354 go on");
-                        while ((line = r.ReadLine()) != ".")
-                            mail += line + "\n";
-                    }
-                    w.WriteLine("250 ok");
-                }
-                return mail;
-            });
+            Task<string> sink = serve(out listener, smtp);
             Email.EmailPreset preset = mailPreset(port(listener));
             preset.credentials = new NetworkCredential();
             runQueued(new Email.Email(), "presets", new List<Email.EmailPreset> { preset });
