@@ -53,12 +53,12 @@ namespace Grayscale
                         newColorMatrix[2] = new float[] { 0.114f, 0.114f, 0.114f, 0f, 0f };
                         // The identity alpha row and the zero translation row keep alpha and
                         // offsets unchanged.
-                        float[] numArray3 = new float[5];
-                        numArray3[3] = 1f;
-                        newColorMatrix[3] = numArray3;
-                        float[] numArray4 = new float[5];
-                        numArray4[4] = 1f;
-                        newColorMatrix[4] = numArray4;
+                        float[] alphaRow = new float[5];
+                        alphaRow[3] = 1f;
+                        newColorMatrix[3] = alphaRow;
+                        float[] translationRow = new float[5];
+                        translationRow[4] = 1f;
+                        newColorMatrix[4] = translationRow;
                         ColorMatrix matrix = new ColorMatrix(newColorMatrix);
                         using (ImageAttributes imageAttr = new ImageAttributes())
                         {
