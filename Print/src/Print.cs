@@ -13,7 +13,7 @@ namespace Print
         private PrinterSettings settings;
         private PrintDocument document;
         private Bitmap[] tempImages;
-        private int num;
+        private int imageIndex;
         private bool cancel;
 
         public Print():base("Default","","Prints the image",typeof(Print))
@@ -21,7 +21,7 @@ namespace Print
             settings = null;
             tempImages = null;
             document = new PrintDocument();
-            num = 0;
+            imageIndex = 0;
             cancel = false;
             document.DocumentName = "SnapShooter 2007 image(s)";
             document.PrintPage += new PrintPageEventHandler(document_PrintPage);
@@ -95,7 +95,7 @@ namespace Print
             try
             {
                 // Resetting the index makes each print job start from the first image.
-                num = 0;
+                imageIndex = 0;
                 tempImages = data.images;
                                 
                 document.Print();
@@ -124,7 +124,7 @@ namespace Print
             }
 
             //bitmap size rectangle
-            Rectangle srcRect = new Rectangle(0, 0, tempImages[num].Width, tempImages[num].Height);
+            Rectangle srcRect = new Rectangle(0, 0, tempImages[imageIndex].Width, tempImages[imageIndex].Height);
 
             //printing area rectangle
             Rectangle destRect = new Rectangle();
@@ -133,18 +133,18 @@ namespace Print
             // A larger image is scaled down by one factor for both sides, so it keeps its shape
             // rather than being cropped; e.g. 3000x1000 on a page 850 wide and 1100 tall draws
             // into 850x283.
-            float scale = Math.Min(1f, Math.Min((float)e.PageSettings.Bounds.Width / tempImages[num].Width, (float)e.PageSettings.Bounds.Height / tempImages[num].Height));
-            destRect.Width = (int)(tempImages[num].Width * scale);
-            destRect.Height = (int)(tempImages[num].Height * scale);
+            float scale = Math.Min(1f, Math.Min((float)e.PageSettings.Bounds.Width / tempImages[imageIndex].Width, (float)e.PageSettings.Bounds.Height / tempImages[imageIndex].Height));
+            destRect.Width = (int)(tempImages[imageIndex].Width * scale);
+            destRect.Height = (int)(tempImages[imageIndex].Height * scale);
 
-            e.Graphics.DrawImage(tempImages[num], destRect, srcRect, GraphicsUnit.Pixel);
+            e.Graphics.DrawImage(tempImages[imageIndex], destRect, srcRect, GraphicsUnit.Pixel);
 
             // Each PrintPage call draws one image; setting HasMorePages makes the document raise
             // the event again for the next index, and leaving it false after the last image ends
             // the job.
-            if (tempImages.Length - 1 > num)
+            if (tempImages.Length - 1 > imageIndex)
             {
-                num++;
+                imageIndex++;
                 e.HasMorePages = true;
             }
 
