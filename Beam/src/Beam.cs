@@ -55,16 +55,16 @@ namespace Beam {
 
         public override void init() {
             ListDictionary beamDevices = new ListDictionary();
-            int num = 0;
+            int numDevices = 0;
             try {
-                // If numDevices fails to parse, num stays 0 and no devices load; the timeout also
+                // If numDevices fails to parse, numDevices stays 0 and no devices load; the timeout also
                 // falls back to 10.
-                num = int.Parse(this.readSetting("numDevices"));
+                numDevices = int.Parse(this.readSetting("numDevices"));
                 timeout = int.Parse(this.readSetting("timeout"));
             } catch (Exception) {
                 timeout = 10;
             }
-            for (int i = 0; i < num; ++i) {
+            for (int i = 0; i < numDevices; ++i) {
                 try {
                     // A missing or malformed entry is skipped, so one bad device does not stop the
                     // rest from loading.
