@@ -122,7 +122,7 @@ namespace Save
             {
                 string path;
                 string extension;
-                string _file;
+                string baseName;
                 string fileName;
                 Int32 i;
                 // Everything up to and including the last backslash is kept, so path ends in a
@@ -130,15 +130,15 @@ namespace Save
                 // name is checked against the current directory.
                 path = file.Substring(0, file.LastIndexOf('\\') + 1);
                 extension = Path.GetExtension(file);
-                _file = Path.GetFileNameWithoutExtension(file);
-                fileName = _file + extension;
+                baseName = Path.GetFileNameWithoutExtension(file);
+                fileName = baseName + extension;
                 i = 1;
 
                 // Numbering starts at 1 and only the first free name is used. For "a.png" with
                 // "a.png" and "a (1).png" taken, the result is "a (2).png".
                 while (File.Exists(path + fileName))
                 {
-                    fileName = _file + " (" + i + ")" + extension;
+                    fileName = baseName + " (" + i + ")" + extension;
                     i++;
                 }
                 return path + fileName;
