@@ -156,8 +156,8 @@ namespace Upload {
 
 					// In the other modes every image gets the extension appended to its existing
 					// Tag, and every image is uploaded.
-					foreach (Bitmap i in data.images) {
-						i.Tag = i.Tag + "." + data.format.ToString().ToLower();
+					foreach (Bitmap image in data.images) {
+						image.Tag = image.Tag + "." + data.format.ToString().ToLower();
 					}
 
 					foreach (UploadPreset p in this.presets) {

@@ -342,9 +342,9 @@ namespace Upload
                 // This is a process-wide ServicePointManager setting, so it also applies to every
                 // later web request in the process.
                 ServicePointManager.Expect100Continue = false;
-                UriBuilder TempUri = new UriBuilder("http", preset.uri.Host, preset.port, preset.uri.AbsolutePath);
+                UriBuilder uriBuilder = new UriBuilder("http", preset.uri.Host, preset.port, preset.uri.AbsolutePath);
 
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(TempUri.Uri);
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uriBuilder.Uri);
                 System.Drawing.Imaging.ImageFormat imageformat = System.Drawing.Imaging.ImageFormat.Jpeg;
                 // Any extension not listed here, ".jpeg" included, is sent as JPEG. Tag must hold
                 // a file name.
@@ -492,16 +492,16 @@ namespace Upload
                 throw new ArgumentNullException();
             try
             {
-                UriBuilder TempUri = new UriBuilder("ftp", preset.uri.Host, preset.port, preset.uri.AbsolutePath);
+                UriBuilder uriBuilder = new UriBuilder("ftp", preset.uri.Host, preset.port, preset.uri.AbsolutePath);
                 string fileExt = Path.GetExtension(image.Tag.ToString().ToLower());
                 // A URI path without an extension names a folder, and the whole Tag string is
                 // appended as the remote file name; one with an extension names the file itself.
                 if(!Path.HasExtension(preset.uri.AbsolutePath))
-                    TempUri.Path += "/" + image.Tag.ToString();
+                    uriBuilder.Path += "/" + image.Tag.ToString();
                 else
-                    fileExt = Path.GetExtension(TempUri.Path).ToLower();
+                    fileExt = Path.GetExtension(uriBuilder.Path).ToLower();
 
-                FtpWebRequest request = (FtpWebRequest)WebRequest.Create(TempUri.Uri);
+                FtpWebRequest request = (FtpWebRequest)WebRequest.Create(uriBuilder.Uri);
                 request.Method = WebRequestMethods.Ftp.UploadFile;
                 request.KeepAlive = false;
                 request.Timeout = (UploadForm.Timeout > 0) ? UploadForm.Timeout : 10000;
