@@ -406,7 +406,7 @@ namespace Upload
                 if (regexString.Length > 0)
                 {
                     if (preset.replaceName)
-                        regexString = regexString.ToString().Replace("¤", filename);
+                        regexString = regexString.Replace("¤", filename);
                     if (preset.replaceExtension)
                         regexString = regexString.Replace("~", extension);
                 }
