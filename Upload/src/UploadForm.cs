@@ -131,7 +131,7 @@ namespace Upload
             try
             {
                 // Any Int32 passes, including 0 or negative values.
-                int i = Int32.Parse(textPort.Text);
+                Int32.Parse(textPort.Text);
             }
             catch(Exception)
             {
@@ -265,7 +265,7 @@ namespace Upload
             UploadPreset preset = null;
             try
             {
-                Uri uri = new Uri(textURI.Text);
+                new Uri(textURI.Text);
             }
             catch(Exception)
             {
@@ -274,7 +274,7 @@ namespace Upload
             }
             try
             {
-                int port = Int32.Parse(textPort.Text);
+                Int32.Parse(textPort.Text);
             }
             catch(Exception)
             {
