@@ -287,13 +287,13 @@ namespace SnapShooter_2007
 			// decompress file
 			try
 			{
-                string tmp = Path.GetFileNameWithoutExtension(((ExtensionListViewItem)(e.UserState)).getPackage());
-                string folderName = tmp;
+                string packageName = Path.GetFileNameWithoutExtension(((ExtensionListViewItem)(e.UserState)).getPackage());
+                string folderName = packageName;
                 int n = 0;
                 // make sure extension folder does not already exists
                 while (Directory.Exists(AppStrings.AppPluginDir + "\\" + folderName))
                 {
-                    folderName = tmp + " (" + (++n) + ")";
+                    folderName = packageName + " (" + (++n) + ")";
                 }
 
 				FastZip fastZip             = new FastZip();

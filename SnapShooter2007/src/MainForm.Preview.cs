@@ -69,10 +69,10 @@ namespace SnapShooter_2007
 					}
 				}
 			}
-			catch (Exception ix)
+			catch (Exception ex)
 			{
-				External.AlertBox.show(this, ix.Message, MessageBoxIcon.Hand);
-				External.SystemManager.catchError(ix, true);
+				External.AlertBox.show(this, ex.Message, MessageBoxIcon.Hand);
+				External.SystemManager.catchError(ex, true);
 			}
 			finally
 			{
@@ -147,9 +147,9 @@ namespace SnapShooter_2007
 
 				propParameters.Refresh();
 			}
-			catch (Exception ix)
+			catch (Exception ex)
 			{
-				External.SystemManager.catchError(ix);
+				External.SystemManager.catchError(ex);
 			}
 		}
 
@@ -189,9 +189,9 @@ namespace SnapShooter_2007
 				}
 				GC.Collect();
 			}
-			catch (Exception ix)
+			catch (Exception ex)
 			{
-				External.SystemManager.catchError(ix);
+				External.SystemManager.catchError(ex);
 			}
 		}
 
@@ -290,9 +290,9 @@ namespace SnapShooter_2007
 				}
 				GC.Collect();
 			}
-			catch (Exception ix)
+			catch (Exception ex)
 			{
-				External.SystemManager.catchError(ix);
+				External.SystemManager.catchError(ex);
 			}
 			finally
 			{
@@ -477,12 +477,12 @@ namespace SnapShooter_2007
 				External.SystemManager.writeLog("(Extensions) Trying to connect to server: " + ((ServerObject)listApplicationServers.SelectedItem).Uri);
 				webClientExtensions.OpenReadAsync(new Uri(((ServerObject)listApplicationServers.SelectedItem).Uri + "/" + AppStrings.AppServerPluginsURL + "/plugins.xml"), "plugins");
 			}
-			catch (Exception ix)
+			catch (Exception ex)
 			{
 				Cursor.Current = Cursors.Default;
 				External.AlertBox.show(this, getString("There was an error connecting to the server. A firewall could be blocking the program or the selected server is simply down for the moment."), MessageBoxIcon.Hand);
 				External.SystemManager.writeLog("(Extensions) Failed to connect to server");
-				External.SystemManager.catchError(ix, true);
+				External.SystemManager.catchError(ex, true);
 			}
 		}
 
@@ -610,42 +610,42 @@ namespace SnapShooter_2007
 						{
 							External.SystemManager.writeLog("(Extensions) Found extension: " + plName);
 						}
-						XPathNavigator nav2 = nav.CreateNavigator();
+						XPathNavigator child = nav.CreateNavigator();
 						Version version = null;
 						String author = "";
 						String desc = "";
 						String file = "";
 						String size = "0";
-						if (nav2.MoveToFirstChild())
+						if (child.MoveToFirstChild())
 						{
 							do
 							{
-								if (nav2.Name == "version")
+								if (child.Name == "version")
 								{
-									version = new Version(nav2.Value);
+									version = new Version(child.Value);
 								}
-								else if (nav2.Name == "author")
+								else if (child.Name == "author")
 								{
-									author = nav2.Value;
+									author = child.Value;
 								}
-								else if (nav2.Name == "description")
+								else if (child.Name == "description")
 								{
-									desc = nav2.Value;
+									desc = child.Value;
 								}
-								else if (nav2.Name == "package")
+								else if (child.Name == "package")
 								{
-									file = nav2.Value;
+									file = child.Value;
 								}
-								else if (nav2.Name == "size")
+								else if (child.Name == "size")
 								{
-									size = nav2.Value;
+									size = child.Value;
 								}
 								else
 								{
 									throw new Exception("XML integrity error");
 								}
 							}
-							while (nav2.MoveToNext());
+							while (child.MoveToNext());
 						}
 
 						SSPlugin.SnapShooterPlugin pl = External.PluginManager.getPlugin(plGuid);
@@ -729,30 +729,30 @@ namespace SnapShooter_2007
 						{
 							External.SystemManager.writeLog("(Extensions) Found extension: " + lnName);
 						}
-						XPathNavigator nav2 = nav.CreateNavigator();
+						XPathNavigator child = nav.CreateNavigator();
 						String author = "", file = "", size = "0";
-						if (nav2.MoveToFirstChild())
+						if (child.MoveToFirstChild())
 						{
 							do
 							{
-								if (nav2.Name == "author")
+								if (child.Name == "author")
 								{
-									author = nav2.Value;
+									author = child.Value;
 								}
-								else if (nav2.Name == "package")
+								else if (child.Name == "package")
 								{
-									file = nav2.Value;
+									file = child.Value;
 								}
-								else if (nav2.Name == "size")
+								else if (child.Name == "size")
 								{
-									size = nav2.Value;
+									size = child.Value;
 								}
 								else
 								{
 									throw new Exception("XML integrity error");
 								}
 							}
-							while (nav2.MoveToNext());
+							while (child.MoveToNext());
 						}
 
 						External.ExtensionListViewItem ei = null;
