@@ -298,7 +298,7 @@ namespace SnapShooter_2007 {
         private System.Net.WebClient webClientExtensions;
         private List<UpdateFile> updateFiles;
         private bool abortUpdate = false;
-        private Point oldLocation;
+        private Point grabPoint;
         private FolderBrowserDialog browseDialog;
         private PluginSorter pluginSorter;
         /// <summary>
