@@ -530,7 +530,7 @@ namespace SnapShooter_2007
 			this.linkDownloadPlugin.Name = "linkDownloadPlugin";
 			this.linkDownloadPlugin.TabIndex = 1;
 			this.linkDownloadPlugin.Text = "Download";
-			this.linkDownloadPlugin.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkDownload_LinkClicked);
+			this.linkDownloadPlugin.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkDownloadPlugin_LinkClicked);
 			// 
 			// linkInstallPlugin
 			// 
@@ -1445,7 +1445,7 @@ namespace SnapShooter_2007
 			this.listApplicationServers.Name = "listApplicationServers";
 			this.listApplicationServers.Size = new System.Drawing.Size(250, 21);
 			this.listApplicationServers.TabIndex = 2;
-			this.listApplicationServers.SelectionChangeCommitted += new System.EventHandler(this.listUpdateServers_SelectionChangeCommitted);
+			this.listApplicationServers.SelectionChangeCommitted += new System.EventHandler(this.listApplicationServers_SelectionChangeCommitted);
 			// 
 			// groupDownload
 			// 

@@ -81,7 +81,7 @@ namespace SnapShooter_2007
 			}
 		}
 
-		private void listUpdateServers_SelectionChangeCommitted(object sender, EventArgs e)
+		private void listApplicationServers_SelectionChangeCommitted(object sender, EventArgs e)
 		{
 			if (((ServerObject)listApplicationServers.SelectedItem).Uri != Properties.Settings.Default.listApplicationServers_SelectedItem.ToString())
 			{
@@ -486,7 +486,7 @@ namespace SnapShooter_2007
 			}
 		}
 
-		private void linkDownload_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void linkDownloadPlugin_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			foreach (External.ExtensionListViewItem ei in panelPluginListView.Controls)
 			{
