@@ -181,7 +181,7 @@ namespace SnapShooter_2007
 				else
 				{
 					PreviewForm pf = new PreviewForm(retBitmaps[0]);
-					pf.ShowDialog(this as IWin32Window);
+					pf.ShowDialog(this);
 					bitmaps[0].Dispose();
 					retBitmaps[0].Dispose();
 					bitmaps = null;
@@ -312,11 +312,11 @@ namespace SnapShooter_2007
 			try
 			{
 				External.ImageDataObject ido = (External.ImageDataObject)propParameters.SelectedObject;
-				System.Drawing.Imaging.EncoderParameters ep = (((External.ImageDataObject)propParameters.SelectedObject).format == External.Format.Jpg) ? SSPlugin.ImageCompression.getJpegCompressionParameter(ido.quality) : null;
-				Size size = ((External.ImageDataObject)propParameters.SelectedObject).size;
+				System.Drawing.Imaging.EncoderParameters ep = (ido.format == External.Format.Jpg) ? SSPlugin.ImageCompression.getJpegCompressionParameter(ido.quality) : null;
+				Size size = ido.size;
 				Size setSize = new Size(size.Width > 0 ? size.Width : picPreview.Image.Size.Width, size.Height > 0 ? size.Height : picPreview.Image.Size.Height);
 				Bitmap bmpResized = new Bitmap(picPreview.Image, setSize);
-				bmpResized.Save(ms, SSPlugin.ImageCompression.getImageCodec(((External.ImageDataObject)propParameters.SelectedObject).format.ToString()), ep);
+				bmpResized.Save(ms, SSPlugin.ImageCompression.getImageCodec(ido.format.ToString()), ep);
 				ms.Position = 0;
 				if (ep != null)
 				{
