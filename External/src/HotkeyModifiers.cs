@@ -17,8 +17,7 @@ namespace External
         /// </summary>
         public override string ToString()
         {
-            string str = this.shift ? (this.control ? " Shift-Ctrl " : " Shift ") : (this.control ? " Ctrl " : " ");
-            return str;
+            return this.shift ? (this.control ? " Shift-Ctrl " : " Shift ") : (this.control ? " Ctrl " : " ");
         }
     }
 }

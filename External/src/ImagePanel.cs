@@ -223,8 +223,7 @@ namespace External
             // Left when something precedes the window; right when the last box is not showing the
             // last image. Example: 4 boxes, 6 images and index 1 show images 1 to 4, so both are
             // true.
-            ScrollArgs args = new ScrollArgs(index > 0, images.Count > numImagesVisible && index + (numImagesVisible - 1) < images.Count - 1); 
-            ScrollAvailable?.Invoke(this, args);
+            ScrollAvailable?.Invoke(this, new ScrollArgs(index > 0, images.Count > numImagesVisible && index + (numImagesVisible - 1) < images.Count - 1));
         }
 
         public void updateView()

@@ -316,13 +316,11 @@ namespace External
 			if(bytes < 1000) return bytes + " b";
 			if(bytes < 1000000)
 			{
-				float num = (float)bytes/1000;
-				return num.ToString(precision) + " kb";
+				return ((float)bytes/1000).ToString(precision) + " kb";
 			}
 			else if(bytes < 1000000000)
 			{
-				float num = (float)bytes/1000000;
-				return num.ToString(precision) + " mb";
+				return ((float)bytes/1000000).ToString(precision) + " mb";
 			}
 
 			return ((float)bytes/1000000000).ToString(precision) + " gb";

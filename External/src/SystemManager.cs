@@ -541,8 +541,7 @@ namespace External {
 
                                 // If plugin returns null, restore the array of passed images
                                 images = beforeImages;
-                                string[] tmp = { "Plugin returned null: ", plugin.getName(), " (", plugin.getFilename(), ")" };
-                                writeLog(String.Concat(tmp));
+                                writeLog(String.Concat("Plugin returned null: ", plugin.getName(), " (", plugin.getFilename(), ")"));
 
                             } else {
 
