@@ -391,7 +391,7 @@ namespace External
 			// Measures title height once at construction so layout is known before the first
 			// paint.
 			Graphics g = this.CreateGraphics();
-			titleHeight = (float)g.MeasureString("TITLE", titleFont).Height;
+			titleHeight = g.MeasureString("TITLE", titleFont).Height;
 			g.Dispose();
 			filled = titles = borders = axis = grid = false;
 		}
@@ -409,7 +409,7 @@ namespace External
 			titleFont = new Font("Courier New", 8, FontStyle.Regular);
 			fontColor = Color.White;
 			Graphics g = this.CreateGraphics();
-			titleHeight = (float)g.MeasureString("TITLE", titleFont).Height;
+			titleHeight = g.MeasureString("TITLE", titleFont).Height;
 			g.Dispose();
 			filled = titles = borders = axis = grid = false;
 		}
@@ -446,7 +446,7 @@ namespace External
 			if(this.titles = display)
 			{
 				g = this.CreateGraphics();
-				titleHeight = (float)g.MeasureString("TITLE", titleFont).Height;
+				titleHeight = g.MeasureString("TITLE", titleFont).Height;
 				// Reserves the title height plus a 4 px gap at the bottom for bar names.
 				offsetBottom = titleHeight + 4.0f;
 				g.Dispose();
