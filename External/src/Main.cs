@@ -545,27 +545,27 @@ namespace External
 				sum += b.count;
 			}
 			
-			float j, height;
+			float barTop, height;
 			{
 				float i = 0;
 				foreach(BarObject b in bars.Values)
 				{
-					j = 0;
+					barTop = 0;
 					// When all counts are zero, every bar is pinned to minHeight at the bottom;
 					// this also keeps b.count/maxValue from dividing by zero below.
-					if(sum == 0) j = (this.Height) - (offsetBottom + minHeight);
-					else if(b.count == maxValue) j = 0 + offsetTop;
-					else j = offsetTop + ((this.Height)-((b.count/maxValue)*(this.Height)));
+					if(sum == 0) barTop = (this.Height) - (offsetBottom + minHeight);
+					else if(b.count == maxValue) barTop = 0 + offsetTop;
+					else barTop = offsetTop + ((this.Height)-((b.count/maxValue)*(this.Height)));
 					// Clamp so each bar keeps at least minHeight above the title strip, even after
 					// adding offsetTop.
-					if(j > (this.Height) - (offsetBottom + minHeight)) j = (this.Height) - (offsetBottom + minHeight);
-					height = (this.Height) - (j + offsetBottom);
+					if(barTop > (this.Height) - (offsetBottom + minHeight)) barTop = (this.Height) - (offsetBottom + minHeight);
+					height = (this.Height) - (barTop + offsetBottom);
 					if(height < minHeight) height = minHeight;
 					// The left edge includes offsetAxisTotal, which drawAxis sets only after the
 					// bars are drawn, so bars shift right on the next paint after the axis first
 					// shows. The i++ is evaluated before the second use of i, so bar 0 sits at one
 					// width plus one spacing: e.g. width 5, spacing 5 gives x = 5, 15, 25.
-					drawBar(g, new PointF(offsetAxisTotal + i++ * width + i * spacing, j), b, width, height);
+					drawBar(g, new PointF(offsetAxisTotal + i++ * width + i * spacing, barTop), b, width, height);
 				}
 			
 				if(axis) drawAxis(g);
@@ -585,39 +585,39 @@ namespace External
 			int numMax = (maxValue == 0) ? 100 : (int)maxValue;
 			numMax += (int)offsetTop;
 			SizeF axisSize = g.MeasureString(numMax.ToString(), axisFont);
-			float y1 = offsetAxis + axisSize.Width + offsetTitle;
+			float axisX = offsetAxis + axisSize.Width + offsetTitle;
 
 			// draw "0"
 			if(!titles)
 				g.DrawString("0", axisFont, Brushes.Black, 1, (this.Height) - (axisSize.Height + offsetTitle));
 			else
 				g.DrawString("0", axisFont, Brushes.Black, 1, (this.Height) - (axisSize.Height + titleHeight));
-			g.DrawLine(Pens.Black, y1, (this.Height) - offsetAxis, y1 + 5.0f, (this.Height) - offsetAxis);
+			g.DrawLine(Pens.Black, axisX, (this.Height) - offsetAxis, axisX + 5.0f, (this.Height) - offsetAxis);
 
 			// draw 1/4th steps
 			int i = 1;
-			int num = 3;
+			int quartersBelowMax = 3;
 			while(i <= 3)
 			{
-				float height = (this.Height) - ((i*((this.Height)/4)) + (axisSize.Height/2));
+				float labelY = (this.Height) - ((i*((this.Height)/4)) + (axisSize.Height/2));
 				// Uses integer division, so numMax 10 gives labels 10 - 3*2 = 4, 6, 8 rather than
 				// exact quarters.
-				g.DrawString((numMax - (num*(numMax/4))).ToString(), axisFont, Brushes.Black, 1, height);
-				float width = offsetAxis + axisSize.Width + offsetTitle;
-				float height2 = height + (axisSize.Height/2);
-				g.DrawLine(Pens.Black, width, height2, width + 5.0f, height2);
+				g.DrawString((numMax - (quartersBelowMax*(numMax/4))).ToString(), axisFont, Brushes.Black, 1, labelY);
+				float tickX = offsetAxis + axisSize.Width + offsetTitle;
+				float tickY = labelY + (axisSize.Height/2);
+				g.DrawLine(Pens.Black, tickX, tickY, tickX + 5.0f, tickY);
 				i++;
-				num--;
+				quartersBelowMax--;
 			}
 			
 			// draw max
 			g.DrawString(numMax.ToString(), axisFont, Brushes.Black, 1, 0);
-			g.DrawLine(Pens.Black, y1, 0, y1 + 5.0f, 0);
+			g.DrawLine(Pens.Black, axisX, 0, axisX + 5.0f, 0);
 			
 			// draw y original axis line
-			g.DrawLine(Pens.Black, y1 + 2.5f, 0, y1 + 2.5f, this.Height);
+			g.DrawLine(Pens.Black, axisX + 2.5f, 0, axisX + 2.5f, this.Height);
 			// Stored so later paints start bars to the right of the axis line.
-			offsetAxisTotal = y1 + 2.5f;
+			offsetAxisTotal = axisX + 2.5f;
 		}
 
 		private void drawBar(Graphics g, PointF pos, BarObject bar, float width, float height)
@@ -627,10 +627,10 @@ namespace External
 				// draw title
 				float titleWidth = g.MeasureString(bar.name, titleFont).Width;
 				// draw number
-				SizeF SS = g.MeasureString(bar.count.ToString(), titleFont);
+				SizeF countSize = g.MeasureString(bar.count.ToString(), titleFont);
 				
 				g.DrawString(bar.name, titleFont, new SolidBrush(fontColor), pos.X - (titleWidth/2) + (width/2), (this.Height) - (titleHeight+2.0f));
-				g.DrawString(bar.count.ToString(), new Font("Verdana", 7, FontStyle.Regular), new SolidBrush(fontColor), pos.X - (SS.Width/2) + (width/2), pos.Y - (SS.Height + 2.0f));
+				g.DrawString(bar.count.ToString(), new Font("Verdana", 7, FontStyle.Regular), new SolidBrush(fontColor), pos.X - (countSize.Width/2) + (width/2), pos.Y - (countSize.Height + 2.0f));
 			}
 			if(bar.texture != null)
 			{
