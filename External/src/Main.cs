@@ -264,11 +264,11 @@ namespace External
 			{
 				try
 				{
-					ResourceManager R = new ResourceManager("External.Exceptions", Assembly.GetAssembly(typeof(SystemManager)));
+					ResourceManager resManager = new ResourceManager("External.Exceptions", Assembly.GetAssembly(typeof(SystemManager)));
 					string exceptionText;
 					// Uses the message text as a resource key to fetch a localized version,
 					// falling back to the original when no entry exists or lookup fails.
-					exceptionText = R.GetString(base.Message);
+					exceptionText = resManager.GetString(base.Message);
 					return (exceptionText == null) ? base.Message : exceptionText;
 				}
 				catch (Exception){	return (base.Message);	}
