@@ -9,7 +9,7 @@ namespace External
     /// </summary>
     public interface IPriorityQueue : ICloneable, System.Collections.IList, System.Collections.ICollection
     {
-        int Push(object O);
+        int Push(object item);
         object Pop();
         object Peek();
         void Update(int i);

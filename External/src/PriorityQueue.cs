@@ -9,12 +9,12 @@ namespace External
     /// </summary>
     public class PriorityQueue : ArrayList, IPriorityQueue
     {
-        public int Push(object O)
+        public int Push(object item)
         {
             int i = Count;
-            while (i > 0 && Comparer.Default.Compare(this[i - 1], O) > 0)
+            while (i > 0 && Comparer.Default.Compare(this[i - 1], item) > 0)
                 i--;
-            Insert(i, O);
+            Insert(i, item);
             return i;
         }
 
