@@ -629,7 +629,7 @@ namespace External
 				// draw number
 				SizeF countSize = g.MeasureString(bar.count.ToString(), titleFont);
 				
-				g.DrawString(bar.name, titleFont, new SolidBrush(fontColor), pos.X - (titleWidth/2) + (width/2), (this.Height) - (titleHeight+2.0f));
+				g.DrawString(bar.name, titleFont, new SolidBrush(fontColor), pos.X - (titleWidth/2) + (width/2), (this.Height) - (titleHeight+offsetTitle));
 				g.DrawString(bar.count.ToString(), new Font("Verdana", 7, FontStyle.Regular), new SolidBrush(fontColor), pos.X - (countSize.Width/2) + (width/2), pos.Y - (countSize.Height + 2.0f));
 			}
 			if(bar.texture != null)
