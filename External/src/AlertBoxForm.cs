@@ -6,12 +6,12 @@ namespace External
 {
     public partial class AlertBoxForm : Form
     {
-        private Point oldLocation;
+        private Point grabPoint;
 
         public AlertBoxForm()
         {
             InitializeComponent();
-            oldLocation = Location;
+            grabPoint = Location;
         }
 
         private void picClose_Click(object sender, EventArgs e)
@@ -22,8 +22,8 @@ namespace External
         private void lblCaption_MouseDown(object sender, MouseEventArgs e)
         {
             // Holds the grab point in label coordinates, not a form location.
-            oldLocation.X = e.X;
-            oldLocation.Y = e.Y;
+            grabPoint.X = e.X;
+            grabPoint.Y = e.Y;
             this.Invalidate();
         }
 
@@ -35,8 +35,8 @@ namespace External
 
                 // The label moves with the form, so e.X stays relative to the grab point: grabbed
                 // at 10, pointer at 15, the form shifts 5 pixels.
-                newLeft = Location.X + (e.X - oldLocation.X);
-                newTop = Location.Y + (e.Y - oldLocation.Y);
+                newLeft = Location.X + (e.X - grabPoint.X);
+                newTop = Location.Y + (e.Y - grabPoint.Y);
                 Location = new Point(newLeft, newTop);
             }
         }
