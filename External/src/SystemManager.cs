@@ -29,7 +29,7 @@ namespace External {
 
 		public delegate void SetStatusFunc(Status status);
 
-		public delegate void SetStatusTextFunc(int mode, string text);
+		public delegate void SetStatusTextFunc(int slot, string text);
 
 		// Resource manager needed for getString
 		private static ResourceManager resourceManager;

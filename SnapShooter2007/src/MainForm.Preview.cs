@@ -347,10 +347,10 @@ namespace SnapShooter_2007
 			setStatus(External.Status.Off);
 		}
 
-		private void setStatusText(int mode, String text)
+		private void setStatusText(int slot, String text)
 		{
 			// Normal
-			if (mode == 0)
+			if (slot == 0)
 			{
 				if (toolStripStatusLabelMode != null)
 				{
@@ -358,7 +358,7 @@ namespace SnapShooter_2007
 				}
 			}
 			// Listener
-			else if (mode == 1)
+			else if (slot == 1)
 			{
 				if (toolStripStatusLabelQueue != null)
 				{
