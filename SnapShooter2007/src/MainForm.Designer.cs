@@ -1802,7 +1802,7 @@ namespace SnapShooter_2007
 			// 
 			this.menuItemRemove.Name = "menuItemRemove";
 			this.menuItemRemove.Text = "&Remove";
-			this.menuItemRemove.Click += new System.EventHandler(this.itemRemove_Click);
+			this.menuItemRemove.Click += new System.EventHandler(this.menuItemRemove_Click);
 			// 
 			// menuItemPlaceInClipboard
 			// 

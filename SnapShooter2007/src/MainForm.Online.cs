@@ -75,7 +75,7 @@ namespace SnapShooter_2007
         /// <summary>
         /// Callback for the update list: offers the newer files and downloads the first one
         /// </summary>
-        private void webClient_OpenReadCompleted(object sender, System.Net.OpenReadCompletedEventArgs e)
+        private void webClientUpdate_OpenReadCompleted(object sender, System.Net.OpenReadCompletedEventArgs e)
         {
             if (this.abortUpdate || e.Error != null)
             {
@@ -152,7 +152,7 @@ namespace SnapShooter_2007
             this.labelUpdatePercentage.Text = "0%";
         }
 
-        private void webClient_DownloadProgressChanged(object sender, System.Net.DownloadProgressChangedEventArgs e)
+        private void webClientUpdate_DownloadProgressChanged(object sender, System.Net.DownloadProgressChangedEventArgs e)
         {
             this.progressUpdates.Value = e.ProgressPercentage;
             this.labelUpdatePercentage.Text = e.ProgressPercentage.ToString() + "%";
@@ -162,7 +162,7 @@ namespace SnapShooter_2007
         /// Callback for a downloaded update file: downloads the next one, or installs them all into the
         /// program folder (a replaced file is kept as name.old) and restarts with the result argument
         /// </summary>
-        private void webClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
+        private void webClientUpdate_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             if (this.abortUpdate || e.Error != null)
             {
@@ -805,7 +805,7 @@ namespace SnapShooter_2007
             setStatus(Status.Off);
         }
 
-        private void itemRemove_Click(object sender, EventArgs e)
+        private void menuItemRemove_Click(object sender, EventArgs e)
         {
             picPreviewRemove_Click(null, null);
         }
