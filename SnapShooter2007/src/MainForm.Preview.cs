@@ -349,7 +349,7 @@ namespace SnapShooter_2007
 
 		private void setStatusText(int slot, String text)
 		{
-			// Normal
+			// The capture mode
 			if (slot == 0)
 			{
 				if (toolStripStatusLabelMode != null)
@@ -357,7 +357,7 @@ namespace SnapShooter_2007
 					toolStripStatusLabelMode.Text = text;
 				}
 			}
-			// Listener
+			// The queue count
 			else if (slot == 1)
 			{
 				if (toolStripStatusLabelQueue != null)
